@@ -1,0 +1,9 @@
+namespace TabularResults {
+
+
+	public class TYPE_INTEGER_const {
+		public const int _value = 4;
+		public static readonly int value = 4;
+	}
+
+} // namespace

@@ -1,0 +1,9 @@
+namespace TabularResults {
+
+
+	public class TYPE_NUMERIC_const {
+		public const int _value = 2;
+		public static readonly int value = 2;
+	}
+
+} // namespace

@@ -1,0 +1,9 @@
+namespace TabularResults {
+
+
+	public class TYPE_VARBINARY_const {
+		public const int _value = -3;
+		public static readonly int value = -3;
+	}
+
+} // namespace

@@ -1,0 +1,9 @@
+using System;
+
+namespace com.sybase.iiop.net
+{
+  public interface NetSkeleton
+  {
+    String invoke(String method, NetStream stream);
+  }
+}

@@ -1,0 +1,10 @@
+namespace com.sybase.org.omg.CosTransactions
+{
+    public interface Control
+    {
+
+        Coordinator get_coordinator();
+        Terminator get_terminator();
+
+    }  // end of interface
+}

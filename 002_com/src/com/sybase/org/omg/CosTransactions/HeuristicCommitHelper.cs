@@ -1,0 +1,28 @@
+namespace com.sybase.org.omg.CosTransactions {
+   using com.sybase.iiop.net;
+   using com.sybase.org.omg.CORBA;
+
+   /// <summary>
+   /// Helper class for CosTransactions::HeuristicCommit.
+   /// </summary>
+   public abstract class HeuristicCommitHelper {
+
+      /// <summary>Reads a <c>HeuristicCommit</c> value from a CDR stream and
+      /// returns it.</summary>
+      /// <param name="_input">the CDR stream from which to read</param>
+      /// <returns>the value read</returns>
+         public static com.sybase.org.omg.CosTransactions.HeuristicCommit read(com.sybase.iiop.net.CdrInputStream _input) {
+             // No data is read, so the sender's message is lost on receipt.
+             com.sybase.org.omg.CosTransactions.HeuristicCommit _value = new com.sybase.org.omg.CosTransactions.HeuristicCommit();
+             return _value;
+         }
+      /// <summary>Writes a <c>HeuristicCommit</c> value to a CDR stream.</summary>
+      /// <param name="_output">the CDR stream to which the value is to be
+      /// written</param>
+      /// <param name="_value">the value to be written</param>
+         public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.HeuristicCommit _value) {
+             // Writes the message. The reader never reads it back.
+             _output.writeString(_value.Message);
+         }
+   }
+}

@@ -1,0 +1,29 @@
+namespace com.sybase.org.omg.CosTransactions {
+   using com.sybase.iiop.net;
+   using com.sybase.org.omg.CORBA;
+
+   /// <summary>
+   /// Helper class for CosTransactions::HeuristicRollback.
+   /// </summary>
+   public abstract class HeuristicRollbackHelper {
+
+      /// <summary>Reads a <c>HeuristicRollback</c> value from a CDR stream and
+      /// returns it.</summary>
+      /// <param name="_input">the CDR stream from which to read</param>
+      /// <returns>the value read</returns>
+         public static com.sybase.org.omg.CosTransactions.HeuristicRollback read(com.sybase.iiop.net.CdrInputStream _input) {
+             // The stream is not advanced here, so any message the sender wrote is left unread and
+             // the result has a default message.
+             com.sybase.org.omg.CosTransactions.HeuristicRollback _value = new com.sybase.org.omg.CosTransactions.HeuristicRollback();
+             return _value;
+         }
+      /// <summary>Writes a <c>HeuristicRollback</c> value to a CDR stream.</summary>
+      /// <param name="_output">the CDR stream to which the value is to be
+      /// written</param>
+      /// <param name="_value">the value to be written</param>
+         public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.HeuristicRollback _value) {
+             // Emits the message string only. read does not consume it.
+             _output.writeString(_value.Message);
+         }
+   }
+}

@@ -1,0 +1,29 @@
+namespace com.sybase.org.omg.CosTransactions {
+   using com.sybase.iiop.net;
+   using com.sybase.org.omg.CORBA;
+
+   /// <summary>
+   /// Helper class for CosTransactions::NotPrepared.
+   /// </summary>
+   public abstract class NotPreparedHelper {
+
+      /// <summary>Reads a <c>NotPrepared</c> value from a CDR stream and
+      /// returns it.</summary>
+      /// <param name="_input">the CDR stream from which to read</param>
+      /// <returns>the value read</returns>
+         public static com.sybase.org.omg.CosTransactions.NotPrepared read(com.sybase.iiop.net.CdrInputStream _input) {
+             // Nothing is read from the stream. The exception comes back with a default message,
+             // whatever the sender wrote.
+             com.sybase.org.omg.CosTransactions.NotPrepared _value = new com.sybase.org.omg.CosTransactions.NotPrepared();
+             return _value;
+         }
+      /// <summary>Writes a <c>NotPrepared</c> value to a CDR stream.</summary>
+      /// <param name="_output">the CDR stream to which the value is to be
+      /// written</param>
+      /// <param name="_value">the value to be written</param>
+         public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.NotPrepared _value) {
+             // Only the message is written, and the matching read ignores it.
+             _output.writeString(_value.Message);
+         }
+   }
+}

@@ -1,0 +1,29 @@
+namespace com.sybase.org.omg.CosTransactions {
+   using com.sybase.iiop.net;
+   using com.sybase.org.omg.CORBA;
+
+   /// <summary>
+   /// Helper class for CosTransactions::NotSubtransaction.
+   /// </summary>
+   public abstract class NotSubtransactionHelper {
+
+      /// <summary>Reads a <c>NotSubtransaction</c> value from a CDR stream and
+      /// returns it.</summary>
+      /// <param name="_input">the CDR stream from which to read</param>
+      /// <returns>the value read</returns>
+         public static com.sybase.org.omg.CosTransactions.NotSubtransaction read(com.sybase.iiop.net.CdrInputStream _input) {
+             // Reads nothing, so the message written by the sender is not recovered and stays in
+             // the stream.
+             com.sybase.org.omg.CosTransactions.NotSubtransaction _value = new com.sybase.org.omg.CosTransactions.NotSubtransaction();
+             return _value;
+         }
+      /// <summary>Writes a <c>NotSubtransaction</c> value to a CDR stream.</summary>
+      /// <param name="_output">the CDR stream to which the value is to be
+      /// written</param>
+      /// <param name="_value">the value to be written</param>
+         public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.NotSubtransaction _value) {
+             // Sends the message string only. The matching read ignores it.
+             _output.writeString(_value.Message);
+         }
+   }
+}

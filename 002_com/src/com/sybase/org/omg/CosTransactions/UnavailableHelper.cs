@@ -1,0 +1,29 @@
+namespace com.sybase.org.omg.CosTransactions {
+   using com.sybase.iiop.net;
+   using com.sybase.org.omg.CORBA;
+
+   /// <summary>
+   /// Helper class for CosTransactions::Unavailable.
+   /// </summary>
+   public abstract class UnavailableHelper {
+
+      /// <summary>Reads a <c>Unavailable</c> value from a CDR stream and
+      /// returns it.</summary>
+      /// <param name="_input">the CDR stream from which to read</param>
+      /// <returns>the value read</returns>
+         public static com.sybase.org.omg.CosTransactions.Unavailable read(com.sybase.iiop.net.CdrInputStream _input) {
+             // Nothing is consumed from the stream, so the returned exception has no message even
+             // though write sends one. The two directions are not symmetric.
+             com.sybase.org.omg.CosTransactions.Unavailable _value = new com.sybase.org.omg.CosTransactions.Unavailable();
+             return _value;
+         }
+      /// <summary>Writes a <c>Unavailable</c> value to a CDR stream.</summary>
+      /// <param name="_output">the CDR stream to which the value is to be
+      /// written</param>
+      /// <param name="_value">the value to be written</param>
+         public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.Unavailable _value) {
+             // Writes only the message string. read never reads it back.
+             _output.writeString(_value.Message);
+         }
+   }
+}

@@ -1,0 +1,11 @@
+namespace com.sybase.org.omg.IOP
+{
+	public class TransactionService_const
+	{
+		/// <summary>
+		/// The same number is exposed as a readonly field and as a const, which switch labels need.
+		/// </summary>
+		public static readonly int value = 0;
+		public const int _value = 0;
+	}
+}
