@@ -20,7 +20,7 @@ public partial class c__taltania : PBApplication
 	/// </summary>
 	[PBConstant]
 	[PBVariable(VariableTypeKind.kGlobalVar, "sk_invalid_handle_value", null, "taltania", -1, typeof(PBInt), "sk_invalid_handle_value = - 1")]
-	public static PBLong sk_invalid_handle_value = (PBInt)- 1;
+	public static PBLong sk_invalid_handle_value = (PBInt)(- 1);
 	[PBConstant]
 	[PBVariable(VariableTypeKind.kGlobalVar, "km_driver", null, "taltania", 0, typeof(PBInt), "km_driver = 0")]
 	public static PBLong km_driver = (PBInt)0;
@@ -32,7 +32,7 @@ public partial class c__taltania : PBApplication
 	/// </summary>
 	[PBConstant]
 	[PBVariable(VariableTypeKind.kGlobalVar, "km_auto", null, "taltania", -1, typeof(PBInt), "km_auto = - 1")]
-	public static PBLong km_auto = (PBInt)- 1;
+	public static PBLong km_auto = (PBInt)(- 1);
 	[PBConstant]
 	[PBVariable(VariableTypeKind.kGlobalVar, "led_off", null, "taltania", 0, typeof(PBInt), "led_off = 0")]
 	public static PBLong led_off = (PBInt)0;

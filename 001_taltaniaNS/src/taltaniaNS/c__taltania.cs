@@ -2,8 +2,6 @@ using System.Runtime.CompilerServices;
 using System;
 using Sybase.PowerBuilder;
 
-namespace taltaniaNS
-{
 	public partial class c__taltania : PBApplication
     {
 
@@ -511,4 +509,3 @@ namespace taltaniaNS
         #endregion
 
     }
-}
