@@ -196,6 +196,7 @@ public class c__u_style_line { }
 public class c__u_style_rectangle { }
 public class c__u_style_text { }
 public class c__u_stylegraph_bar { }
+public class c__u_win32api { }
 public class c__u_workflow { }
 public class c__u_workflow_detail_report { }
 public class c__u_wpay { }
