@@ -45,7 +45,7 @@ namespace com.sybase.CORBA
             // authenticate before asking for components.
             if(name!=null && name.Equals("AuthenticationService"))
             {
-                return manager;
+                return (ObjectRef)manager;
             }
             return FactoryProxy.getInstance(manager,name);
         }
@@ -194,7 +194,7 @@ namespace com.sybase.CORBA
                 // goes through the session-manager proxy.
                 if(providerURL.StartsWith("corbaname:"))
                 {
-				return ns;
+				return (ObjectRef)ns;
                 }
 				return NameServiceProxy.getInstance(_props);
             }

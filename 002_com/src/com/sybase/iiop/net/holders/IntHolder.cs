@@ -1,0 +1,7 @@
+namespace com.sybase.iiop.net.holders
+{
+  public class IntHolder : Holder
+  {
+    public int value;
+  }
+}

@@ -1,0 +1,7 @@
+namespace com.sybase.iiop.net.holders
+{
+  public class StringHolder : Holder
+  {
+    public string value;
+  }
+}
