@@ -20,6 +20,8 @@ public class c__w_login : PBWindow
 		StartPosition = FormStartPosition.CenterScreen;
 		ClientSize = new Size(300, 130);
 		sle_userid.Text = c__taltania.GetCurrentApplication().gs_userid;
+		AcceptButton = cb_ok;
+		CancelButton = cb_cancel;
 		cb_ok.Click += (s, e) => clicked_ok();
 		cb_cancel.Click += (s, e) => PBSystemFunctions.CloseWithReturn(this, "C");
 		Controls.AddRange(new Control[] {

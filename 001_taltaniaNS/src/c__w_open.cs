@@ -21,6 +21,8 @@ public class c__w_open : PBWindow
 		StartPosition = FormStartPosition.CenterScreen;
 		ClientSize = new Size(370, 100);
 		sle_database.Text = PBSystemFunctions.ProfileString(app.gs_path + "\\app.ini", "database", "database", "");
+		AcceptButton = cb_ok;
+		CancelButton = cb_cancel;
 		cb_ok.Click += (s, e) => clicked_ok();
 		cb_cancel.Click += (s, e) => PBSystemFunctions.CloseWithReturn(this, "C");
 		Controls.AddRange(new Control[] { new Label { Text = "数据库：", Location = new Point(12, 23), AutoSize = true }, sle_database, cb_ok, cb_cancel });

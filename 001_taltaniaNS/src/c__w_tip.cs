@@ -14,6 +14,7 @@ public class c__w_tip : PBWindow
 		Text = "每日提示";
 		StartPosition = FormStartPosition.CenterScreen;
 		ClientSize = new Size(384, 116);
+		AcceptButton = cb_close;
 		cb_close.Click += (s, e) => PBSystemFunctions.Close(this);
 		Controls.AddRange(new Control[] { st_tip, cb_close });
 	}
