@@ -22,7 +22,7 @@ public class ConnectionPool {
   /// Pools are shared process-wide, keyed by the serialized property set.
   /// </summary>
   private static Hashtable _map = new Hashtable();
-  private static Hashtable _hostListCache = new Hashtable();
+  private Hashtable _hostListCache = new Hashtable();
   private Hashtable _properties;
   private Hashtable _connections;
   private bool _SSL = false;
