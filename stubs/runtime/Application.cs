@@ -25,13 +25,12 @@ namespace Sybase.PowerBuilder
 	/// <summary>A runtime error: it ends the running script.</summary>
 	public class PBRuntimeError : Exception
 	{
-		public PBRuntimeError(RuntimeErrorCode code, string message) : base(message) { Code = code; }
-		public RuntimeErrorCode Code { get; }
+		public PBRuntimeError(string message) : base(message) { }
 
 		public static void Throw(RuntimeErrorCode code, params object[] args)
 		{
 			string what = code == RuntimeErrorCode.DllNotFound ? "Error opening DLL library" : "Error calling external function";
-			throw new PBRuntimeError(code, what + " " + string.Join(" ", args));
+			throw new PBRuntimeError(what + " " + string.Join(" ", args));
 		}
 	}
 

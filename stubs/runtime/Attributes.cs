@@ -19,28 +19,19 @@ namespace Sybase.PowerBuilder
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class PBFieldInfoCollectionAttribute : Attribute
 	{
-		public PBFieldInfoCollectionAttribute(object[] fields) { Fields = fields; }
-		public object[] Fields { get; }
+		public PBFieldInfoCollectionAttribute(object[] fields) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class PBGroupAttribute : Attribute
 	{
-		public PBGroupAttribute(string name, PBGroupType type, string library, string ancestor) { Name = name; Library = library; }
-		public string Name { get; }
-		public string Library { get; }
+		public PBGroupAttribute(string name, PBGroupType type, string library, string ancestor) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Method)]
 	public class PBFunctionAttribute : Attribute
 	{
-		public PBFunctionAttribute(string name, string[] argTypes, PBModifier modifier, PBFunctionType type, string library = null)
-		{
-			Name = name;
-			Library = library;
-		}
-		public string Name { get; }
-		public string Library { get; }
+		public PBFunctionAttribute(string name, string[] argTypes, PBModifier modifier, PBFunctionType type, string library = null) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Method)]

@@ -14,17 +14,12 @@ namespace Sybase.PowerBuilder
 		public PBString DBMS = PBString.DefaultValue;
 		/// <summary>The SQLite database file.</summary>
 		public PBString Database = PBString.DefaultValue;
-		public PBString LogId = PBString.DefaultValue;
-		public PBString LogPass = PBString.DefaultValue;
 		public PBLong SQLCode = 0;
-		public PBLong SQLNRows = 0;
 		public PBString SQLErrText = PBString.DefaultValue;
 		internal SqliteConnection Connection;
 
-		public bool Connected => Connection != null;
-
-		internal void Succeeded(int rows) { SQLCode = rows == 0 ? 100 : 0; SQLNRows = rows; SQLErrText = ""; }
-		internal void Failed(Exception e) { SQLCode = -1; SQLNRows = 0; SQLErrText = e.Message; }
+		internal void Succeeded(int rows) { SQLCode = rows == 0 ? 100 : 0; SQLErrText = ""; }
+		internal void Failed(Exception e) { SQLCode = -1; SQLErrText = e.Message; }
 
 		public void Dispose() { Connection?.Dispose(); Connection = null; }
 	}
@@ -39,7 +34,7 @@ namespace Sybase.PowerBuilder
 			=> store.Value(column, rows[0]);
 	}
 
-	public class PBDataStore : IDisposable
+	public class PBDataStore
 	{
 		private PBTransaction trans;
 		private readonly List<KeyValuePair<string, string>> columns = new List<KeyValuePair<string, string>>();
@@ -119,8 +114,6 @@ namespace Sybase.PowerBuilder
 				default: return new PBString(isNull ? null : Convert.ToString(v));
 			}
 		}
-
-		public void Dispose() { data.Clear(); }
 	}
 }
 
@@ -154,7 +147,7 @@ namespace Sybase.PowerBuilder.DB
 			trans.Succeeded(1);
 		}
 
-		/// <summary>INSERT, UPDATE or DELETE; SQLNRows is the count of rows changed.</summary>
+		/// <summary>INSERT, UPDATE or DELETE.</summary>
 		public static void Execute(object rtthis, PBTransaction trans, string sql, params object[] values)
 		{
 			try

@@ -13,7 +13,6 @@ namespace Sybase.PowerBuilder
 		public static PBBoolean DefaultValue => False;
 		public static implicit operator PBBoolean(bool b) => new PBBoolean(b);
 		public static implicit operator bool(PBBoolean b) => b.value;
-		public override string ToString() => value ? "true" : "false";
 	}
 
 	public struct PBString
@@ -55,7 +54,6 @@ namespace Sybase.PowerBuilder
 		public static implicit operator short(PBInt v) => v.value;
 		public static implicit operator PBLong(PBInt v) => new PBLong(v.value);
 		public static explicit operator PBInt(PBLong v) => new PBInt((short)(int)v);
-		public override string ToString() => value.ToString();
 	}
 
 	public struct PBUInt
@@ -65,7 +63,6 @@ namespace Sybase.PowerBuilder
 		public static PBUInt DefaultValue => new PBUInt(0);
 		public static implicit operator PBUInt(ushort v) => new PBUInt(v);
 		public static implicit operator ushort(PBUInt v) => v.value;
-		public override string ToString() => value.ToString();
 	}
 
 	public struct PBLong
@@ -88,14 +85,9 @@ namespace Sybase.PowerBuilder
 		public static PBULong DefaultValue => new PBULong(0);
 		public static implicit operator PBULong(uint v) => new PBULong(v);
 		public static implicit operator uint(PBULong v) => v.value;
-		public override string ToString() => value.ToString();
 	}
 
-	public struct PBLongLong
-	{
-		private readonly long value;
-		public PBLongLong(long value) { this.value = value; }
-	}
+	public struct PBLongLong { }
 
 	public struct PBULongLong
 	{
@@ -119,7 +111,6 @@ namespace Sybase.PowerBuilder
 		/// <summary>A copy with the given precision; -1 keeps the precision as it is.</summary>
 		public PBDecimal ToPBDecimal(int precision) => new PBDecimal(value, precision < 0 ? this.precision : precision) { isNull = isNull };
 		public void AssignFrom(PBDecimal other) { value = other.value; isNull = other.isNull; }
-		public override string ToString() => isNull ? null : value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public struct PBBlob
@@ -134,6 +125,5 @@ namespace Sybase.PowerBuilder
 		private readonly PBLong[] items;
 		public PBUnboundedLongArray(PBLong[] items) { this.items = items; }
 		public PBLong this[int index] => items[index];
-		public int Length => items.Length;
 	}
 }

@@ -81,12 +81,11 @@ namespace Sybase.PowerBuilder.Win
 
 	public class PBDataStore : Sybase.PowerBuilder.PBDataStore { }
 
-	public enum PBIcon { Exclamation, Information, StopSign, Question }
+	public enum PBIcon { Exclamation }
 
 	public class PBIconValue
 	{
-		public PBIconValue(PBIcon icon) { Icon = icon; }
-		public PBIcon Icon { get; }
+		public PBIconValue(PBIcon icon) { }
 	}
 
 	/// <summary>A window. A response window is modal: Open returns when it closes.</summary>
@@ -141,11 +140,7 @@ namespace Sybase.PowerBuilder.Win
 			=> (short)(int)System.Windows.Forms.MessageBox.Show(text, title);
 
 		public static PBInt MessageBox(PBString title, PBString text, PBIconValue icon)
-		{
-			var i = icon.Icon == PBIcon.Exclamation ? MessageBoxIcon.Exclamation : icon.Icon == PBIcon.StopSign ? MessageBoxIcon.Stop
-				: icon.Icon == PBIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
-			return (short)(int)System.Windows.Forms.MessageBox.Show(text, title, MessageBoxButtons.OK, i);
-		}
+			=> (short)(int)System.Windows.Forms.MessageBox.Show(text, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
 		/// <summary>Opens the window held in the variable, creating it when it is not open.</summary>
 		public static PBInt Open<T>(ref T window) where T : PBWindow, new()
@@ -205,9 +200,8 @@ namespace Sybase.PowerBuilder.Win
 			return null;
 		}
 
-		/// <summary>The handle of a window, or for the running application its process id.</summary>
-		public static PBLong Handle(object o)
-			=> o is Control c ? c.Handle.ToInt32() : o is PBApplication ? System.Diagnostics.Process.GetCurrentProcess().Id : 0;
+		/// <summary>The running application's handle: its process id.</summary>
+		public static PBLong Handle(PBApplication app) => System.Diagnostics.Process.GetCurrentProcess().Id;
 
 		public static PBApplication GetApplication() => PBApplication.CurrentApplication;
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
+using Sybase.PowerBuilder.DB;
 using Xunit;
 
 namespace Tests
@@ -46,7 +47,7 @@ namespace Tests
 		{
 			Sql("UPDATE based_system_set SET price_num = 3, qty_num = 1, price_manager = '2', price_rate = 0.15, pt_tax = 4, zz_tax = 13, cus_limit = '1', printline = 9, out_price = '1', sale_price = '2', two_unit = 'y', manager_validdate = 'n', allow_nill = 'n', bprice_taxflag = 'n', price_taxflag = 'n', show_wprice = 'n'");
 			c__taltania app = null;
-			bool connected = false, tipDone = false;
+			bool tipDone = false;
 			var seen = Start(f =>
 			{
 				if (Open(f) || Ui.CloseMessageBox(f)) return true;
@@ -58,7 +59,6 @@ namespace Tests
 				if (f is c__w_tip tip)
 				{
 					app = c__taltania.GetCurrentApplication();
-					connected = app.sqlca.Connected;
 					tipDone = true;
 					return Click(tip.cb_close);
 				}
@@ -66,7 +66,6 @@ namespace Tests
 				return f is c__w_welcome;
 			});
 			Assert.Equal(new[] { "c__w_open:打开帐套", "c__w_login:用户登录", "c__w_welcome:欢迎", "c__w_tip:每日提示", "c__w_main:世纪之星进销存" }, seen);
-			Assert.True(connected);
 			Assert.Equal("超级用户", (string)app.gs_username);
 			Assert.Equal(new object[] { 3, 1, "2", 0.15m, 4m, 13m, "1", 9, "1", "2", true, false, false, "n", "n", false },
 				new object[] { (int)(short)app.gi_price_num, (int)(short)app.gi_qty_num, (string)app.gs_price_manager, app.gf_price_rate.Value,
@@ -76,7 +75,9 @@ namespace Tests
 			Assert.True(app.gb_trial);
 			Assert.Equal(0, (int)app.gl_ver);
 			Assert.Equal("super|登录|登录", Sql("SELECT group_concat(user_id || '|' || oper_type || '|' || action) FROM operlog"));
-			Assert.False(app.sqlca.Connected);
+			// Closed: sqlca no longer reaches the database.
+			Assert.Null(PBSQL.Select(null, app.sqlca, "SELECT 1"));
+			Assert.Equal(-1, (int)app.sqlca.SQLCode);
 		}
 
 		[Fact]
