@@ -23,7 +23,8 @@ namespace Sybase.PowerBuilder.Win
 			return CurrentSession;
 		}
 
-		/// <summary>Runs create and open, then the message loop until the last window closes or Halt.</summary>
+		/// <summary>Runs create and open, then the message loop until the last window closes or Halt; close
+		/// (not after a plain Halt) and destroy end it.</summary>
 		public void RunWinForm()
 		{
 			PBApplication app = PBApplication.CurrentApplication;
@@ -48,6 +49,7 @@ namespace Sybase.PowerBuilder.Win
 				Looping = false;
 				Application.ThreadException -= OnThreadException;
 				foreach (Form f in PBWindow.OpenWindows().ToList()) f.Dispose();
+				Script(app.destroy);
 			}
 		}
 
