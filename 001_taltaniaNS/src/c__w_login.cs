@@ -16,6 +16,8 @@ public class c__w_login : PBWindow
 	public c__w_login()
 	{
 		IsResponse = true;
+		// Closed any other way than OK, it answers as Cancel does.
+		c__taltania.GetCurrentApplication().message.StringParm = "C";
 		Text = "用户登录";
 		StartPosition = FormStartPosition.CenterScreen;
 		ClientSize = new Size(300, 130);

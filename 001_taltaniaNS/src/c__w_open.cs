@@ -17,6 +17,8 @@ public class c__w_open : PBWindow
 	{
 		c__taltania app = c__taltania.GetCurrentApplication();
 		IsResponse = true;
+		// Closed any other way than OK, it answers as Cancel does.
+		c__taltania.GetCurrentApplication().message.StringParm = "C";
 		Text = "打开帐套";
 		StartPosition = FormStartPosition.CenterScreen;
 		ClientSize = new Size(370, 100);
@@ -32,7 +34,6 @@ public class c__w_open : PBWindow
 	{
 		c__taltania app = c__taltania.GetCurrentApplication();
 		app.gs_database = sle_database.Text.Trim();
-		app.sqlca.DBMS = "SQLite";
 		app.sqlca.Database = Path.IsPathRooted(app.gs_database) ? app.gs_database : app.gs_path + "\\" + app.gs_database;
 		PBSQL.Connect(((PBSessionBase)PBSession.CurrentSession).rtthis, app.sqlca);
 		if (app.sqlca.SQLCode != 0)

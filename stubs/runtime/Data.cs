@@ -11,7 +11,6 @@ namespace Sybase.PowerBuilder
 {
 	public class PBTransaction : IDisposable
 	{
-		public PBString DBMS = PBString.DefaultValue;
 		/// <summary>The SQLite database file.</summary>
 		public PBString Database = PBString.DefaultValue;
 		public PBLong SQLCode = 0;
@@ -98,6 +97,7 @@ namespace Sybase.PowerBuilder
 		internal object Value(string column, int row)
 		{
 			int i = columns.FindIndex(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase));
+			if (row < 1 || row > data.Count) throw new PBRuntimeError("Row " + row + " is out of range in " + dataObject);
 			return data[row - 1][i];
 		}
 

@@ -13,6 +13,7 @@ namespace Tests
 	{
 		private readonly string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
 		private readonly string previous = Directory.GetCurrentDirectory();
+		private readonly string tmpdir = Environment.GetEnvironmentVariable("TMPDIR");
 
 		public StartTests()
 		{
@@ -24,7 +25,12 @@ namespace Tests
 			Directory.SetCurrentDirectory(dir);
 		}
 
-		public void Dispose() => Directory.SetCurrentDirectory(previous);
+		public void Dispose()
+		{
+			Directory.SetCurrentDirectory(previous);
+			Environment.SetEnvironmentVariable("TMPDIR", tmpdir);
+			Directory.Delete(dir, true);
+		}
 
 		private static System.Collections.Generic.List<string> Start(Func<Form, bool> answer)
 			=> Ui.Run(() => typeof(c__taltania).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null), answer);
@@ -41,6 +47,8 @@ namespace Tests
 		private static bool Open(Form f) => f is c__w_open w && Click(w.cb_ok);
 
 		private static bool Click(Button b) { b.PerformClick(); return true; }
+
+		private static bool Close(Form f) { f.Close(); return true; }
 
 		[Fact]
 		public void StartSignsInReadsTheSettingsLogsAndCloseDisconnects()
@@ -100,9 +108,10 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CancelInTheOpenWindowEndsTheProgramBeforeSignIn()
+		public void ClosingTheOpenWindowEndsTheProgramBeforeSignIn()
 		{
-			var seen = Start(f => f is c__w_open w ? Click(w.cb_cancel) : f is c__w_login);
+			// Closed by its close box, not by Cancel: it answers as Cancel does.
+			var seen = Start(f => f is c__w_open w ? Close(w) : f is c__w_login l && Close(l));
 			Assert.Equal(new[] { "c__w_open:打开帐套" }, seen);
 		}
 
@@ -110,7 +119,7 @@ namespace Tests
 		public void ASecondCopySaysItIsAlreadyRunningAndEnds()
 		{
 			c__taltania.createmutex(0, 1u, "taltania");
-			var seen = Start(f => Open(f) || Ui.CloseMessageBox(f) || f is c__w_login);
+			var seen = Start(f => Open(f) || Ui.CloseMessageBox(f) || f is c__w_login l && Close(l));
 			Assert.Equal(new[] { "c__w_open:打开帐套", "MessageBoxForm:错误" }, seen);
 		}
 	}

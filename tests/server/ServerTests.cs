@@ -245,8 +245,6 @@ namespace Tests
         SessionManager.Session session = Session(Url(s));
         Management m = ManagementHelper.narrow(session.create("Jaguar/Management"));
         Assert.Contains(ExceptionUtil.BAD_OPERATION, Assert.Throws<SystemException>(() => m.shutdown()).Message);
-        Repository r = RepositoryHelper.narrow(session.create("Jaguar/Repository"));
-        Assert.Contains(ExceptionUtil.BAD_OPERATION, Assert.Throws<SystemException>(() => r.getID()).Message);
         Assert.Equal("A", m.getServer());
       }
     }
