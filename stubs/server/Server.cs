@@ -1,6 +1,7 @@
-// Stand-in of the application server for 002_com: the TCP transport. It listens on 127.0.0.1, reads
-// GIOP requests (plain, GZIP, or each inside an HTTP POST), hands them to a Dispatcher and writes back
-// its replies on the same, persistent connection. With a certificate every connection is TLS 1.2.
+// Stand-in of the application server for 002_com: the TCP transport. It listens on 127.0.0.1 (or another
+// loopback address), reads GIOP requests (plain, GZIP, or each inside an HTTP POST), hands them to a
+// Dispatcher and writes back its replies on the same, persistent connection. With a certificate every
+// connection is TLS 1.2.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +23,8 @@ namespace StandIn
     public X509Certificate2 Certificate;
     /// <summary>The port listened on (the one picked when started on port 0).</summary>
     public int Port;
+    /// <summary>The loopback address listened on.</summary>
+    public IPAddress Address = IPAddress.Loopback;
     /// <summary>Requests that came in the GZIP form or inside an HTTP POST, and replies sent in the GZIP form.</summary>
     public int GzipRequests, HttpRequests, GzipReplies;
 
@@ -33,10 +36,10 @@ namespace StandIn
       Dispatcher = dispatcher;
     }
 
-    /// <summary>Listens on 127.0.0.1:port (0 picks a free one); the references handed out name that port.</summary>
+    /// <summary>Listens on Address:port (0 picks a free one); the references handed out name that port.</summary>
     public Server Start(int port)
     {
-      listener = new TcpListener(IPAddress.Loopback, port);
+      listener = new TcpListener(Address, port);
       listener.Start();
       Port = ((IPEndPoint)listener.LocalEndpoint).Port;
       Dispatcher.Port = Port;

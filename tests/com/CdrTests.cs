@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using Microsoft.Win32;
 using Xunit;
 using com.sybase.CORBA;
 using com.sybase.iiop.net;
+using com.sybase.org.omg.GIOP;
 
 namespace Tests
 {
@@ -171,6 +174,99 @@ namespace Tests
     }
 
     [Fact]
+    public void Decimals_read_back_alike_where_the_culture_writes_a_comma()
+    {
+      CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+      Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+      try {
+        XDT.DataValue amount = new XDT.DataValue();
+        amount.decimalValue("1234.5");
+        XDT.DataTable table = new XDT.DataTable();
+        table.columns = new XDT.DataColumn[] { new XDT.DataColumn { name = "amount", type = XDT.TYPE_DECIMAL_const.value, isNullable = XDT.NULLABLE_NO_const.value } };
+        table.rows = new XDT.DataRow[] { new XDT.DataRow { values = new XDT.DataValue[] { amount } } };
+        CdrOutputStream output = new CdrOutputStream();
+        XDT.DataTableHelper.write(output, table);
+        BCD.DecimalHelper.write(output, new BCD.Decimal { value = new byte[] { 0xD1, 0x2A, 0x50 } });
+
+        CdrInputStream input = readBack(output);
+        Assert.Equal(1234.5m, input.readDataTable().Rows[0]["amount"]);
+        input.setIIOPStyle(ObjectRef.IIOP_STYLE_CTS);
+        Assert.Equal(-12.50m, input.readDecimal());
+      } finally {
+        Thread.CurrentThread.CurrentCulture = culture;
+      }
+    }
+
+    [Fact]
+    public void Unions_without_a_payload_and_exceptions_read_back_what_was_written()
+    {
+      CdrOutputStream output = new CdrOutputStream();
+      TabularResults.DataHelper.write(output, null);
+      TabularResults.DataHelper.write(output, new TabularResults.Data { __switch = 9 });
+      XDT.DataValueHelper.write(output, new XDT.DataValue());
+      Jaguar.JaguarExceptionHelper.write(output, new Jaguar.JaguarException { errorCode = 2, reason = "no file" });
+      Jaguar.UpdateErrorHelper.write(output, new Jaguar.UpdateError { reason = "locked" });
+      Jaguar.LookupErrorHelper.write(output, new Jaguar.LookupError { reason = "no entity" });
+      com.sybase.org.omg.CosTransactions.NotPreparedHelper.write(output, new com.sybase.org.omg.CosTransactions.NotPrepared());
+      output.writeInt(42);
+
+      CdrInputStream input = readBack(output);
+      Assert.Equal(0, TabularResults.DataHelper.read(input).discriminator());
+      Assert.Equal(9, TabularResults.DataHelper.read(input).discriminator());
+      Assert.Equal(0, XDT.DataValueHelper.read(input).nullValue());
+      Jaguar.JaguarException e = Jaguar.JaguarExceptionHelper.read(input);
+      Assert.Equal(2, e.errorCode);
+      Assert.Equal("no file", e.reason);
+      Assert.Equal("locked", Jaguar.UpdateErrorHelper.read(input).reason);
+      Assert.Equal("no entity", Jaguar.LookupErrorHelper.read(input).reason);
+      com.sybase.org.omg.CosTransactions.NotPreparedHelper.read(input);
+      Assert.Equal(42, input.readInt());
+    }
+
+    /// <summary>A GIOP 1.minor message of the given type whose header the writer lays out by hand.</summary>
+    private static GiopMessage Giop(byte minor, byte type, Action<CdrOutputStream> header)
+    {
+      CdrOutputStream output = new CdrOutputStream();
+      foreach (char c in "GIOP") {
+        output.writeByte((byte)c);
+      }
+      output.writeByte(1);
+      output.writeByte(minor);
+      output.writeByte(0);
+      output.writeByte(type);
+      output.writeInt(0);
+      header(output);
+      byte[] message = output.getBytes();
+      BigEndian.setInt(message, 8, message.Length - 12);
+      return new CdrInputStream(message).readMessage();
+    }
+
+    [Fact]
+    public void GIOP_1_0_replies_and_1_1_requests_are_read_in_their_own_layout()
+    {
+      // 1.0 reply: service contexts, request id, status.
+      GiopMessage reply = Giop(0, GiopMsgType.Reply, o => { o.writeInt(0); o.writeInt(7); o.writeInt(ReplyStatusType_1_2._USER_EXCEPTION); });
+      Assert.Equal(7, reply.reply.request_id);
+      Assert.Equal(ReplyStatusType_1_2._USER_EXCEPTION, reply.reply.reply_status.value());
+
+      // 1.1 request: contexts, id, response flag, three reserved bytes, key, operation, principal.
+      GiopMessage request = Giop(1, GiopMsgType.Request, o => {
+        o.writeInt(0);
+        o.writeInt(9);
+        o.writeBoolean(true);
+        o.writeByte(0);
+        o.writeByte(0);
+        o.writeByte(0);
+        o.writeByteArray(new byte[] { 75, 101, 121 });
+        o.writeString("ping");
+        o.writeByteArray(new byte[0]);
+      });
+      Assert.Equal(9, request.request.request_id);
+      Assert.Equal(new byte[] { 75, 101, 121 }, request.request.target.object_key());
+      Assert.Equal("ping", request.request.operation);
+    }
+
+    [Fact]
     public void UrlScheme_parses_corbaloc_and_plain_urls_and_rejects_a_bad_address()
     {
       UrlScheme loc = new UrlScheme("corbaloc:iiop:1.1@host1:3000,:host2/Key#a/b");
@@ -188,6 +284,14 @@ namespace Tests
       Assert.Equal(9001, plain.getPort(0));
       Assert.Equal("NameService", plain.getObjectKey());
 
+      UrlScheme bracketed = new UrlScheme("corbaloc::[::1]:3000/Key");
+      Assert.Equal("[::1]", bracketed.getHost(0));
+      Assert.Equal(3000, bracketed.getPort(0));
+
+      UrlScheme portless = new UrlScheme("iiop://server.example");
+      Assert.Equal("server.example", portless.getHost(0));
+      Assert.Equal(2000, portless.getPort(0));
+
       Assert.Throws<SystemException>(() => new UrlScheme("corbaloc:http://host:80/Key"));
     }
 
@@ -199,6 +303,8 @@ namespace Tests
       Assert.Equal(1, list.getPreferredIndex());
       Assert.Equal(new object[] { "iiop://a:1", "iiop://b:1", "iiop://c:1" }, Sorted(list.getPreferredServers()));
       Assert.Equal(new object[] { "d" }, list.getAlternateServers().ToArray());
+      // Without the key, the list may be cached ten minutes.
+      Assert.Equal(600000, new HostList("alternateServers=d").getCacheTimeout());
 
       Assert.Throws<SystemException>(() => new HostList("cycle=seven"));
     }
@@ -227,7 +333,7 @@ namespace Tests
       saved.SetPassword("s\u00e9cret");
       saved.SaveToRegistry();
       try {
-        using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\TestProvider\\" + name)) {
+        using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Tests\\CdrTests+TestProvider\\" + name)) {
           string stored = (string)key.GetValue("password");
           Assert.StartsWith("RH:", stored);
           Assert.NotEqual("RH:" + Base16Binary.toString(UTF8.fromString("s\u00e9cret")), stored);
@@ -238,7 +344,7 @@ namespace Tests
         Assert.Equal("jagadmin", pool.getUsername());
         Assert.Equal("s\u00e9cret", pool.getPassword());
       } finally {
-        Registry.CurrentUser.DeleteSubKeyTree("Software\\TestProvider\\" + name);
+        Registry.CurrentUser.DeleteSubKeyTree("Software\\Tests\\CdrTests+TestProvider\\" + name);
       }
     }
   }

@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 using Xunit;
 using com.sybase.iiop.net;
 using Jaguar;
@@ -22,20 +24,28 @@ namespace Tests
     [Fact]
     public void Failover_goes_to_the_alternate_server_when_the_preferred_one_is_stopped()
     {
-      // The pool matches a listed port with a reference's port on their last digit, so both end alike.
       using (Server a = StartServer("A")) {
-        Server b = null;
-        for (int port = a.Port + 10; b == null && port < Math.Min(65536, a.Port + 1000); port += 10) {
+        // B listens on A's port at another loopback address; C on A's address at a port that ends alike.
+        Server b = new Server(new Dispatcher("B", "alice:secret")) { Address = IPAddress.Parse("127.0.0.2") }.Start(a.Port);
+        Server c = null;
+        for (int port = a.Port + 10; c == null && port < Math.Min(65536, a.Port + 1000); port += 10) {
           try {
-            b = new Server(new Dispatcher("B", "alice:secret")).Start(port);
+            c = new Server(new Dispatcher("C", "alice:secret")).Start(port);
           } catch (SocketException) {
           }
         }
-        Assert.NotNull(b);
-        using (b) {
-          a.Dispatcher.HostList = b.Dispatcher.HostList = "preferredServers=" + Url(a) + ";alternateServers=" + Url(b);
+        Assert.NotNull(c);
+        using (b)
+        using (c) {
+          // The first host list lasts a millisecond and names no server: the calls go straight to A.
+          a.Dispatcher.HostList = "cacheTimeout=1";
           SessionManager.Manager manager = (SessionManager.Manager)Orb(Url(a), "disableResolveHost", "false").string_to_object(Url(a));
           Management m = ManagementHelper.narrow(manager.createSession("alice", "secret").create("Jaguar/Management"));
+          Assert.Equal("A", m.getServer());
+          // The next call looks the host up again; C's port is not the reference's, so only A and B serve.
+          a.Dispatcher.HostList = b.Dispatcher.HostList = "preferredServers=" + Url(a) + ",iiop://127.0.0.1:" + c.Port
+            + ";alternateServers=iiop://127.0.0.2:" + a.Port;
+          Thread.Sleep(20);
           Assert.Equal("A", m.getServer());
           a.Stop();
           Assert.Equal("B", m.getServer());

@@ -250,8 +250,6 @@ namespace Jaguar
 		public static void write( com.sybase.iiop.net.CdrOutputStream _output, JaguarException _value ) {
 			_output.writeInt(_value.errorCode);
 			_output.writeString(_value.reason);
-			// The message string follows the reason, so the writer emits three fields.
-			_output.writeString( _value.Message );
 		}
 	}
 }

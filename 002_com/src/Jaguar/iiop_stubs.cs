@@ -1291,12 +1291,11 @@ namespace Jaguar
         }
 
         /// <summary>
-        /// Writes reason first, then Message.
+        /// Writes reason, the one field that read takes back.
         /// </summary>
         public static void write(com.sybase.iiop.net.CdrOutputStream _output, Jaguar.UpdateError _value)
         {
             _output.writeString(_value.reason);
-            _output.writeString(_value.Message);
         }
     }
 
@@ -1330,12 +1329,11 @@ namespace Jaguar
         }
 
         /// <summary>
-        /// Writes reason first, then Message.
+        /// Writes reason, the one field that read takes back.
         /// </summary>
         public static void write(com.sybase.iiop.net.CdrOutputStream _output, Jaguar.LookupError _value)
         {
             _output.writeString(_value.reason);
-            _output.writeString(_value.Message);
         }
     }
 }

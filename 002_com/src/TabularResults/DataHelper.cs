@@ -270,8 +270,18 @@ namespace TabularResults
                         }
                         return _v;
                     }
+                // Tags 0, 9, 10 and 11 carry no payload.
+                case 0:
+                case 9:
+                case 10:
+                case 11:
+                    {
+                        Data _v = new Data();
+                        _v.__switch = _tag;
+                        return _v;
+                    }
             }
-            // Any tag without a case here, including 0, 9, 10 and 11, ends in a marshal exception.
+            // Any tag without a case here ends in a marshal exception.
             throw new CorbaMarshalException();
         }
 
@@ -605,8 +615,7 @@ namespace TabularResults
                         }
                         break;
                     }
-                // Tags 0, 9, 10 and 11 write no payload, but read has no case for them and rejects
-                // them.
+                // Tags 0, 9, 10 and 11 write no payload.
                 case 0:
                     {
                         break;

@@ -494,9 +494,9 @@ namespace XDT
                         item = getDateTime(dti);
                         break;
                     case TYPE_DECIMAL_const._value:	// decimal
-                        // Decimal and integer cells arrive as text and are parsed with the current
+                        // Decimal and integer cells arrive as text with a dot, whatever the local
                         // culture.
-                        item = decimal.Parse(dv.decimalValue());
+                        item = decimal.Parse(dv.decimalValue(), System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case TYPE_DOUBLE_const._value:	// double
                         item = dv.doubleValue();
@@ -515,7 +515,7 @@ namespace XDT
                             item = dv.intValue();
                         break;
                     case TYPE_INTEGER_const._value:	// decimal
-                        item = decimal.Parse(dv.integerValue());
+                        item = decimal.Parse(dv.integerValue(), System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case TYPE_LONG_const._value:	// long
                         if ((dc.flags & FLAG_UNSIGNED_const.value) != 0)
@@ -690,7 +690,7 @@ namespace XDT
                     dv.dateTimeValue(dtv.value);
                     break;
                 case TYPE_DECIMAL_const._value:
-                    dv.decimalValue(((decimal)item).ToString());
+                    dv.decimalValue(((decimal)item).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case TYPE_DOUBLE_const._value:
                     dv.doubleValue((double)item);

@@ -157,7 +157,8 @@ namespace XDT
 				_output.writeShort (_case1007);
 				break;
 			case 0:
-				short _case0 = (short)_union.__object;
+				// A default instance has no payload yet; it goes out as 0.
+				short _case0 = _union.__object == null ? (short)0 : (short)_union.__object;
 				_output.writeShort (_case0);
 				break;
 			case 1002:

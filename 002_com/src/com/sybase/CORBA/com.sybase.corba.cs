@@ -534,9 +534,8 @@ namespace com.sybase.CORBA
                 }
                 else
                 {
-                    // With no port present the given host is ignored and "localhost" with port
-                    // 2000 is used.
-                    addr="localhost";
+                    // With no port present the given host is used with port 2000.
+                    addr=url;
                 }
                 _objKey="NameService";
                 _namePrefix="";
@@ -590,13 +589,13 @@ namespace com.sybase.CORBA
 
             if(i < len) 
             {
-	            // A bracketed host keeps its brackets; a missing "]" throws.
+	            // A bracketed host keeps its brackets; a missing "]" throws. The port follows "]:".
 	            if(addr[i] == '[') 
                 {
         	        if(-1 == (j = addr.IndexOf(']', i)))
                         throw new SystemException(_url);
                     host = addr.Substring(i, (j+1-i));
-                    i = j+1;
+                    i = j+2;
 	            } 
                 else if (addr[i] != ':') 
                 {

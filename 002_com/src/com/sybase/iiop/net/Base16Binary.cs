@@ -12,8 +12,7 @@ public abstract class Base16Binary {
   /// <exception cref="System.ArgumentException">invalid endcoding.</exception>
 
   public static byte[] fromString(string str) {
-    // Decodes the whole string; an odd length throws IndexOutOfRange on the last digit pair rather
-    // than ArgumentException.
+    // Decodes the whole string; an odd length throws ArgumentException.
     return fromString(str, 0, str.Length);
   }
 
@@ -33,6 +32,8 @@ public abstract class Base16Binary {
 
     // Two hex digits make one byte, so length counts characters: "0A1F" with length 4 gives 2
     // bytes.
+    if (length % 2 != 0)
+      throw new System.ArgumentException(str);
     bytes = new byte[length / 2];
 
     for (i = 0, j = 0; j < length; ++i, j += 2) {

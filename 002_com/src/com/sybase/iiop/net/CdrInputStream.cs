@@ -274,7 +274,17 @@ namespace com.sybase.iiop.net
 	}
         break;
       case MsgType_1_1._Reply:
-        gv.reply = ReplyHeader_1_2Helper.read(this); 
+        if (giop_minor < 2) {
+          // GIOP 1.0 and 1.1 put the service contexts first.
+          ReplyHeader_1_0 rp0 = ReplyHeader_1_0Helper.read(this);
+          ReplyHeader_1_2 rp = new ReplyHeader_1_2();
+          rp.service_context = rp0.service_context;
+          rp.request_id = rp0.request_id;
+          rp.reply_status = rp0.reply_status;
+          gv.reply = rp;
+        } else {
+          gv.reply = ReplyHeader_1_2Helper.read(this);
+        }
         if (giop_minor >= 2) {
           if(_length > _offset) {
             readAlign(8, 0); // empty array
@@ -913,7 +923,7 @@ namespace com.sybase.iiop.net
 	{
             BCD.Decimal bcdValue = BCD.DecimalHelper.read(_is);
             string numValue = getString(bcdValue.value);
-            BigDecimal? netValue = BigDecimal.Parse(numValue);
+            BigDecimal? netValue = BigDecimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
             return netValue;
 	}
 
@@ -1177,7 +1187,7 @@ namespace com.sybase.iiop.net
 		      if (!column0.nulls[row]) {
 			    // convert BCD to Decimal
 			    string numValue = getString(column0.values.decimalValues()[row].value);
-			    Decimal? netValue = Decimal.Parse(numValue);
+			    Decimal? netValue = Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
 			    dataTable.Rows[row][column] = netValue;
 		      }
 		    }
@@ -1328,7 +1338,7 @@ namespace com.sybase.iiop.net
 	    if (nullFlag) {
 		vret = null;
 	    } else {
-		vret = BigDecimal.Parse(value);
+		vret = BigDecimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 	    }
 	    return vret;
 

@@ -35,9 +35,9 @@ public class ConnectionPool {
   private ClusterService _clusterService;
   
   private HostList lookupHost(string name) {
-    // Unlocked fast path; an expired entry is only dropped once a lookup misses the cache.
+    // Unlocked fast path; an expired entry is dropped and looked up again under the lock.
     NameBinding cache = (NameBinding) _hostListCache[name];
-    if ( cache == null ) {
+    if ( cache == null || cache.hasExpired() ) {
       lock( _hostListCache ) {
 	cache = (NameBinding) _hostListCache[name];
 	if ( cache != null && cache.hasExpired() ) {
@@ -139,9 +139,7 @@ public class ConnectionPool {
 	  // look for IPv6 ]
 	  if ( port != -1 ) {
 	    // the given port must match the object reference's port
-	    if ( port%10 != objectRef._getPort() %10 ) {
-	      // Only the last digit of the ports is compared, so 9000 and 2000 match but 9001 and 2000
-	      // do not.
+	    if ( port != objectRef._getPort() ) {
 	      return null;
 	    }
 	    // use the passed in url.

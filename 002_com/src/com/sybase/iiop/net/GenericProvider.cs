@@ -32,7 +32,7 @@ public class GenericProvider {
     // Creates the key when absent, e.g. type "A.B" and name "x" give "Software\A\B\x" under
     // HKEY_CURRENT_USER.
     return Registry.CurrentUser.CreateSubKey("Software\\"+
-      _providerType.Name.Replace('.', '\\')+"\\"+_providerName);
+      _providerType.FullName.Replace('.', '\\')+"\\"+_providerName);
   }
  
   public ConnectionPool GetConnectionPool() {
@@ -44,35 +44,37 @@ public class GenericProvider {
   }
 
   public void LoadFromRegistry() {
-    RegistryKey key = GetRegistryKey();
-    String[] names = key.GetValueNames();
-    lock(_props) {
-      foreach (String name in names) {
-	// Assumes string values; other registry value kinds fail the cast.
-	String val = (string)key.GetValue(name);
-	if (name == "password") {
-	  // deobsfuscate
-	  if (val.StartsWith("RH:")) {
-	    val = RandomHash.decode(Base16Binary.fromString(val.Substring(3)));
+    using (RegistryKey key = GetRegistryKey()) {
+      String[] names = key.GetValueNames();
+      lock(_props) {
+        foreach (String name in names) {
+	  // Assumes string values; other registry value kinds fail the cast.
+	  String val = (string)key.GetValue(name);
+	  if (name == "password") {
+	    // deobsfuscate
+	    if (val.StartsWith("RH:")) {
+	      val = RandomHash.decode(Base16Binary.fromString(val.Substring(3)));
+	    }
 	  }
-	}
-	_props[name] = val;
+	  _props[name] = val;
+        }
       }
     }
   }
 
   public void SaveToRegistry() {
-    RegistryKey key = GetRegistryKey();
-    lock(_props) {
-      // Enumerating the keys while setting values is fine since only the registry changes; a null
-      // password would fail in the encode step.
-      foreach(String name in _props.Keys) {
-	String val = (String)_props[name];
-	if(name == "password") {
-	  // obsfuscate
-	  val = "RH:" + Base16Binary.toString(RandomHash.encode(val));
-	}
-	key.SetValue(name, val);
+    using (RegistryKey key = GetRegistryKey()) {
+      lock(_props) {
+        // Enumerating the keys while setting values is fine since only the registry changes; a null
+        // password would fail in the encode step.
+        foreach(String name in _props.Keys) {
+	  String val = (String)_props[name];
+	  if(name == "password") {
+	    // obsfuscate
+	    val = "RH:" + Base16Binary.toString(RandomHash.encode(val));
+	  }
+	  key.SetValue(name, val);
+        }
       }
     }
   }

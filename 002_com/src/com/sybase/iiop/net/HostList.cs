@@ -21,8 +21,8 @@ namespace com.sybase.iiop.net
         // Which list contains the preferred servers?
         private bool _alternateFirst = false;
 
-        // The expiration time.
-        private long _cacheTimeout = 10 * 60 * 1000 + SystemClock.now();
+        // How long, in milliseconds, the list may be cached.
+        private long _cacheTimeout = 10 * 60 * 1000;
 
         // The preferred servers list.
         private ArrayList _preferredServers = EMPTY_LIST;

@@ -12,7 +12,7 @@ namespace com.sybase.iiop.net
         {
             long tmo = cacheTimeout;
 
-            return tmo > 0 && tmo >= SystemClock.now();
+            return tmo > 0 && tmo < SystemClock.now();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// <param name="_input">the CDR stream from which to read</param>
       /// <returns>the value read</returns>
          public static com.sybase.org.omg.CosTransactions.HeuristicCommit read(com.sybase.iiop.net.CdrInputStream _input) {
-             // No data is read, so the sender's message is lost on receipt.
+             // The exception has no members, so nothing is read.
              com.sybase.org.omg.CosTransactions.HeuristicCommit _value = new com.sybase.org.omg.CosTransactions.HeuristicCommit();
              return _value;
          }
@@ -21,8 +21,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// written</param>
       /// <param name="_value">the value to be written</param>
          public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.HeuristicCommit _value) {
-             // Writes the message. The reader never reads it back.
-             _output.writeString(_value.Message);
+             // The exception has no members, so nothing is written.
          }
    }
 }

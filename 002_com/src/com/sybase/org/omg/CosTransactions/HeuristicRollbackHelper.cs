@@ -12,8 +12,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// <param name="_input">the CDR stream from which to read</param>
       /// <returns>the value read</returns>
          public static com.sybase.org.omg.CosTransactions.HeuristicRollback read(com.sybase.iiop.net.CdrInputStream _input) {
-             // The stream is not advanced here, so any message the sender wrote is left unread and
-             // the result has a default message.
+             // The exception has no members, so nothing is read.
              com.sybase.org.omg.CosTransactions.HeuristicRollback _value = new com.sybase.org.omg.CosTransactions.HeuristicRollback();
              return _value;
          }
@@ -22,8 +21,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// written</param>
       /// <param name="_value">the value to be written</param>
          public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.HeuristicRollback _value) {
-             // Emits the message string only. read does not consume it.
-             _output.writeString(_value.Message);
+             // The exception has no members, so nothing is written.
          }
    }
 }

@@ -4,8 +4,7 @@ namespace com.sybase.org.omg.CosTransactions {
 	public abstract class InvalidControlHelper {
 
 		/// <summary>
-		/// Nothing is read from the input stream, so the message the server sent is dropped and the
-		/// exception is built with its default message.
+		/// The exception has no members, so nothing is read and it keeps its default message.
 		/// </summary>
 		public static com.sybase.org.omg.CosTransactions.InvalidControl read(CdrInputStream _input) {
 			com.sybase.org.omg.CosTransactions.InvalidControl _value = new com.sybase.org.omg.CosTransactions.InvalidControl ();
@@ -13,11 +12,9 @@ namespace com.sybase.org.omg.CosTransactions {
 		}
 
 		/// <summary>
-		/// Writes only the Message text. read does not consume that string, so the two sides do not
-		/// mirror each other.
+		/// The exception has no members, so nothing is written.
 		/// </summary>
 		public static void write(CdrOutputStream _output,com.sybase.org.omg.CosTransactions.InvalidControl _value) {
-					_output.writeString(_value.Message);
 		}
 	}
 }

@@ -12,8 +12,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// <param name="_input">the CDR stream from which to read</param>
       /// <returns>the value read</returns>
          public static com.sybase.org.omg.CosTransactions.NotPrepared read(com.sybase.iiop.net.CdrInputStream _input) {
-             // Nothing is read from the stream. The exception comes back with a default message,
-             // whatever the sender wrote.
+             // The exception has no members, so nothing is read.
              com.sybase.org.omg.CosTransactions.NotPrepared _value = new com.sybase.org.omg.CosTransactions.NotPrepared();
              return _value;
          }
@@ -22,8 +21,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// written</param>
       /// <param name="_value">the value to be written</param>
          public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.NotPrepared _value) {
-             // Only the message is written, and the matching read ignores it.
-             _output.writeString(_value.Message);
+             // The exception has no members, so nothing is written.
          }
    }
 }

@@ -12,8 +12,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// <param name="_input">the CDR stream from which to read</param>
       /// <returns>the value read</returns>
          public static com.sybase.org.omg.CosTransactions.SynchronizationUnavailable read(com.sybase.iiop.net.CdrInputStream _input) {
-             // No stream data is consumed, so the sender's message is dropped and later reads see
-             // it unconsumed.
+             // The exception has no members, so nothing is read.
              com.sybase.org.omg.CosTransactions.SynchronizationUnavailable _value = new com.sybase.org.omg.CosTransactions.SynchronizationUnavailable();
              return _value;
          }
@@ -22,8 +21,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// written</param>
       /// <param name="_value">the value to be written</param>
          public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.SynchronizationUnavailable _value) {
-             // Writes just the message. read does not read it back.
-             _output.writeString(_value.Message);
+             // The exception has no members, so nothing is written.
          }
    }
 }

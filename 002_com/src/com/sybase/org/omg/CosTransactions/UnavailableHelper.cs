@@ -12,8 +12,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// <param name="_input">the CDR stream from which to read</param>
       /// <returns>the value read</returns>
          public static com.sybase.org.omg.CosTransactions.Unavailable read(com.sybase.iiop.net.CdrInputStream _input) {
-             // Nothing is consumed from the stream, so the returned exception has no message even
-             // though write sends one. The two directions are not symmetric.
+             // The exception has no members, so nothing is read.
              com.sybase.org.omg.CosTransactions.Unavailable _value = new com.sybase.org.omg.CosTransactions.Unavailable();
              return _value;
          }
@@ -22,8 +21,7 @@ namespace com.sybase.org.omg.CosTransactions {
       /// written</param>
       /// <param name="_value">the value to be written</param>
          public static void write(com.sybase.iiop.net.CdrOutputStream _output, com.sybase.org.omg.CosTransactions.Unavailable _value) {
-             // Writes only the message string. read never reads it back.
-             _output.writeString(_value.Message);
+             // The exception has no members, so nothing is written.
          }
    }
 }

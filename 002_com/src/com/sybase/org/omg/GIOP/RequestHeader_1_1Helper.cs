@@ -6,8 +6,8 @@ namespace com.sybase.org.omg.GIOP
 	public abstract class RequestHeader_1_1Helper
 	{
 		/// <summary>
-		/// The reserved field is read as a counted byte array, placed after response_expected and
-		/// before object_key.
+		/// The reserved field is three fixed bytes, placed after response_expected and before
+		/// object_key.
 		/// </summary>
 		public static RequestHeader_1_1 read(CdrInputStream _input)
 		{
@@ -25,7 +25,7 @@ namespace com.sybase.org.omg.GIOP
 			result.service_context = service_context.ToArray();
 			result.request_id = _input.readInt();
 			result.response_expected = _input.readBoolean();
-			result.reserved = _input.readByteArray();
+			result.reserved = new byte[] { _input.readByte(), _input.readByte(), _input.readByte() };
 			result.object_key = _input.readByteArray();
 			result.operation = _input.readString();
 			result.requesting_principal = _input.readByteArray();
@@ -57,8 +57,10 @@ namespace com.sybase.org.omg.GIOP
 			}
 			_output.writeInt(_value.request_id);
 			_output.writeBoolean(_value.response_expected);
-			// Written as a counted array here, unlike the fixed three bytes in the 1.2 header.
-			_output.writeByteArray(_value.reserved);
+			// Three zero bytes whatever reserved holds, as in the 1.2 header.
+			_output.writeByte((byte)(0));
+			_output.writeByte((byte)(0));
+			_output.writeByte((byte)(0));
 			_output.writeByteArray(_value.object_key);
 			_output.writeString(_value.operation);
 			_output.writeByteArray(_value.requesting_principal);
