@@ -219,19 +219,19 @@ public partial class c__taltania : PBApplication
             // Lengths are narrowed to 16-bit shorts, so counts above 32767 do not fit the declared
             // PowerBuilder integer type.
             short __cchwidechar = cchwidechar;
-            System.Text.StringBuilder __lpmultibytestr = lpmultibytestr.Null ? null : new System.Text.StringBuilder(lpmultibytestr.Length);
-            if (__lpmultibytestr != null) __lpmultibytestr.Append(lpmultibytestr.Value);
+            // The multibyte buffer holds a byte for each character (ISO-8859-1) and a closing NUL.
+            byte[] __lpmultibytestr = lpmultibytestr.Null ? null : System.Text.Encoding.GetEncoding(28591).GetBytes(lpmultibytestr.Value + "\0");
             short __cbmultibyte = cbmultibyte;
             System.Text.StringBuilder __lpdefaultchar = lpdefaultchar.Null ? null : new System.Text.StringBuilder(lpdefaultchar.Length);
             if (__lpdefaultchar != null) __lpdefaultchar.Append(lpdefaultchar.Value);
-            short __lpuseddefaultchar = (short)((bool)(lpuseddefaultchar == (PBBoolean)true) ? PBInt.One : PBInt.Zero);
-	        // The multibyte output lands in a StringBuilder, so the bytes produced for the code
-	        // page are read back as characters by the marshaller.
+            int __lpuseddefaultchar = (short)((bool)(lpuseddefaultchar == (PBBoolean)true) ? PBInt.One : PBInt.Zero);
+	        // The bytes produced for the code page come back as one character each, up to the
+	        // first NUL.
 	        short __return = __PBExternal_widechartomultibyte(__codepage, __dwflags, __lpwidecharstr, __cchwidechar, __lpmultibytestr, __cbmultibyte, __lpdefaultchar, ref __lpuseddefaultchar);
             // All three strings are copied back, including inputs, because each was passed as a
             // writable buffer.
             if (__lpwidecharstr != null) lpwidecharstr = __lpwidecharstr.ToString();
-            if (__lpmultibytestr != null) lpmultibytestr = __lpmultibytestr.ToString();
+            if (__lpmultibytestr != null) lpmultibytestr = System.Text.Encoding.GetEncoding(28591).GetString(__lpmultibytestr).Split('\0')[0];
             if (__lpdefaultchar != null) lpdefaultchar = __lpdefaultchar.ToString();
             // Any nonzero flag written by the call is shown to the script as true.
             lpuseddefaultchar = __lpuseddefaultchar == 0 ? PBBoolean.False : PBBoolean.True;

@@ -894,11 +894,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 	[System.Runtime.InteropServices.DllImport("winsms.dll", EntryPoint = "Sendsms", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 	public extern static string __PBExternal_sendsms(string uid, string pwd, string mobno, string content, string mycode, System.Text.StringBuilder time);
 	// The character counts and buffer sizes are short, so no buffer handed to this call can
-	// describe more than 32767 units. All three buffers are StringBuilders marshalled as Unicode,
-	// so their Capacity must cover the counts passed in. lpuseddefaultchar is written back through
-	// the reference.
+	// describe more than 32767 units. The wide and default-char buffers are StringBuilders
+	// marshalled as Unicode; the multibyte output is a byte buffer. Each must cover the count
+	// passed in. lpuseddefaultchar is a 4-byte BOOL written back through the reference.
 	[System.Runtime.InteropServices.DllImport("KERNEL32.DLL", EntryPoint = "WideCharToMultiByte", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-	public extern static short __PBExternal_widechartomultibyte(ushort codepage, uint dwflags, System.Text.StringBuilder lpwidecharstr, short cchwidechar, System.Text.StringBuilder lpmultibytestr, short cbmultibyte, System.Text.StringBuilder lpdefaultchar, ref short lpuseddefaultchar);
+	public extern static short __PBExternal_widechartomultibyte(ushort codepage, uint dwflags, System.Text.StringBuilder lpwidecharstr, short cchwidechar, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] byte[] lpmultibytestr, short cbmultibyte, System.Text.StringBuilder lpdefaultchar, ref int lpuseddefaultchar);
 	// Both the port number and the baud rate are passed as short.
 	[System.Runtime.InteropServices.DllImport("lfpos.dll", EntryPoint = "SetBaud", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
 	public extern static short __PBExternal_setbaud(short nport, short nbaud);

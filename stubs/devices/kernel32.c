@@ -91,20 +91,18 @@ static size_t conv_one(iconv_t cd, uint32_t c, char *out, size_t outsize)
  * cbmulti 0 returns the size needed; otherwise returns the bytes written, or 0
  * on failure (GetLastError then tells why).  Flags are ignored.
  *
- * The import marshals every buffer as UTF-16, so the multibyte result is
- * stored ONE BYTE PER UTF-16 UNIT (each unit holds 0..255) and cbmulti counts
- * those units; the caller's string thus reads back as one character per byte
- * (e.g. GBK "\xD6\xD0" comes back as "\u00D6\u00D0").  When fewer than cbmulti
- * units are written, a 0 unit follows them, so the caller's string ends
- * exactly after the converted bytes.
+ * The wide string and the default char are UTF-16; the multibyte result is
+ * bytes, cbmulti of them at most.  When fewer than cbmulti bytes are written, a
+ * 0 byte follows them, so the caller's string ends exactly after the converted
+ * bytes.  *useddefault is a 4-byte BOOL.
  *
  * Characters without a mapping become the default char (the low byte of the
  * first unit of lpdefaultchar if that is 1..127, else '?') and set
  * *useddefault to 1.  For UTF-8 every character maps (a lone surrogate becomes
  * U+FFFD) and *useddefault is set to 0. */
 int16_t WideCharToMultiByte(uint16_t codepage, uint32_t flags, const uint16_t *wide, int16_t cchwide,
-                            uint16_t *multi, int16_t cbmulti, const uint16_t *defchar,
-                            int16_t *useddefault)
+                            char *multi, int16_t cbmulti, const uint16_t *defchar,
+                            int32_t *useddefault)
 {
     const char *set;
     iconv_t cd;
@@ -164,7 +162,7 @@ int16_t WideCharToMultiByte(uint16_t codepage, uint32_t flags, const uint16_t *w
                 return 0;
             }
             for (k = 0; k < n; k++)
-                multi[total + k] = (unsigned char)buf[k];
+                multi[total + k] = buf[k];
         }
         total += n;
         if (total > 32767) {
@@ -177,7 +175,7 @@ int16_t WideCharToMultiByte(uint16_t codepage, uint32_t flags, const uint16_t *w
     if (cbmulti > 0 && total < (size_t)cbmulti)
         multi[total] = 0;
     if (useddefault)
-        *useddefault = (int16_t)used;
+        *useddefault = used;
     last_error = ERROR_SUCCESS;
     return (int16_t)total;
 }
