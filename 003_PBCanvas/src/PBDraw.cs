@@ -30,8 +30,9 @@ namespace PBCanvas{
 			}
 		}
         public void SetTransparent(bool bSwitch) {
-            OriginalControl.BackColor = System.Drawing.Color.Transparent;
-            pbCtrl.BackColor = System.Drawing.Color.Transparent;
+            // Off gives the host its default colour back and the surface its white.
+            OriginalControl.BackColor = bSwitch ? System.Drawing.Color.Transparent : System.Drawing.Color.Empty;
+            pbCtrl.BackColor = bSwitch ? System.Drawing.Color.Transparent : System.Drawing.Color.White;
         }
 		
 		public void VisibilityChanged(){
