@@ -29,13 +29,13 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
             // The name passed here is the native export name, not the script name; it must match
             // the entry point declared for the extern or the error will name the wrong routine.
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "DecryptReadBuffer");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "DecryptReadBuffer");
         }
         // Reached only if PBRuntimeError.Throw returns without throwing; the script then sees
         // false rather than a value from the DLL.
@@ -59,11 +59,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "RegistersChipPnPNotification");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "RegistersChipPnPNotification");
         }
         return default(PBULong);
     }
@@ -79,11 +79,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "UnregistersChipPnPNotification");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "UnregistersChipPnPNotification");
         }
         return default(PBBoolean);
     }
@@ -103,11 +103,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "InitCryptContext");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "InitCryptContext");
         }
         return default(PBBoolean);
     }
@@ -136,11 +136,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "EncrypDecryp");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "EncrypDecryp");
         }
         return default(PBBoolean);
     }
@@ -164,11 +164,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "libjcp.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "libjcp.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "CheckSum");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "CheckSum");
         }
         return default(PBBoolean);
     }
@@ -196,11 +196,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "winsms.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "winsms.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Sendsms");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Sendsms");
         }
         return default(PBString);
     }
@@ -241,11 +241,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "KERNEL32.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "KERNEL32.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "WideCharToMultiByte");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "WideCharToMultiByte");
         }
         return default(PBInt);
     }
@@ -264,11 +264,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "lfpos.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "lfpos.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "SetBaud");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SetBaud");
         }
         return default(PBInt);
     }
@@ -288,11 +288,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "lfpos.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "lfpos.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "EcrComm");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "EcrComm");
         }
         return default(PBInt);
     }
@@ -308,11 +308,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "lfpos.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "lfpos.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Dial");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Dial");
         }
         return default(PBInt);
     }
@@ -328,11 +328,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "lfpos.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "lfpos.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "RingOff");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "RingOff");
         }
         return default(PBInt);
     }
@@ -348,11 +348,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "lfpos.dll");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "lfpos.dll");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "InitModem");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "InitModem");
         }
         return default(PBInt);
     }
@@ -371,11 +371,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Begin_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Begin_Tel");
         }
         return default(PBLong);
     }
@@ -391,11 +391,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "End_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "End_Tel");
         }
         return default(PBLong);
     }
@@ -412,11 +412,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Dial_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Dial_Tel");
         }
         return default(PBLong);
     }
@@ -434,11 +434,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "GetNumber_Tel;ansi");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "GetNumber_Tel;ansi");
         }
         return default(PBString);
     }
@@ -455,11 +455,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Setup_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Setup_Tel");
         }
     }
     
@@ -476,11 +476,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "LineOffHook_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "LineOffHook_Tel");
         }
         return default(PBBoolean);
     }
@@ -496,11 +496,11 @@ public partial class c__taltania : PBApplication
         }
         catch (System.DllNotFoundException dllex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindDLL, "SANDU.DLL");
+            PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
         }
         catch (System.EntryPointNotFoundException epex)
         {
-            PBRuntimeError.Throw(RuntimeErrorCode.CouldNotFindEntryPointInDLL, "Plugin_Tel");
+            PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Plugin_Tel");
         }
         return default(PBBoolean);
     }

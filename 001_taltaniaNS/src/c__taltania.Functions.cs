@@ -50,11 +50,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"skrtl.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"skrtl.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"SK_ReadDriverMemory;Ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"SK_ReadDriverMemory;Ansi"});
 		}
 		// This is only reached after PBRuntimeError.Throw in a catch, and it gives the default,
 		// false, if that call returns without throwing.
@@ -86,11 +86,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"skrtl.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"skrtl.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"SK_WritePublicMemory;Ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"SK_WritePublicMemory;Ansi"});
 		}
 		return new PBBoolean();
 	}
@@ -124,11 +124,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"skrtl.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"skrtl.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"SK_WriteProtectMemory;Ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"SK_WriteProtectMemory;Ansi"});
 		}
 		return new PBBoolean();
 	}
@@ -158,11 +158,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"skrtl.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"skrtl.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"SK_WriteDriverMemory;Ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"SK_WriteDriverMemory;Ansi"});
 		}
 		return new PBBoolean();
 	}
@@ -192,11 +192,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"kernel32.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"kernel32.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"CreateMutexA;ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"CreateMutexA;ansi"});
 		}
 		return new PBULong();
 	}
@@ -220,11 +220,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		catch (DllNotFoundException dllNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionLibraryNotFound, new object[] {@"kernel32.dll"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.DllNotFound, new object[] {@"kernel32.dll"});
 		}
 		catch (EntryPointNotFoundException entryPointNotFound)
 		{
-			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.FunctionEntryPointNotFound, new object[] {"GetLastError;ansi"});
+			Sybase.PowerBuilder.PBRuntimeError.Throw(Sybase.PowerBuilder.RuntimeErrorCode.EntryPointNotFound, new object[] {"GetLastError;ansi"});
 		}
 		return new PBULong();
 	}

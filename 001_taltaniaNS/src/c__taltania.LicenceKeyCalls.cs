@@ -21,13 +21,13 @@ using Sybase.PowerBuilder;
 		    {
 		    	// Raises a PowerBuilder runtime error instead of letting the .NET exception
 		    	// escape, so PowerBuilder error handling sees a library-load failure.
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "SANDU.DLL");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
             	// The name reported here is the native entry-point spelling, which differs in case
             	// from the PowerBuilder function name.
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "ISRing_Tel");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "ISRing_Tel");
             }
 
             // Reached only if PBRuntimeError.Throw returns; gives the compiler a return value on
@@ -47,11 +47,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "SANDU.DLL");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "ChangeDevMode_Tel");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "ChangeDevMode_Tel");
             }
 
             return new PBBoolean();
@@ -70,11 +70,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "SANDU.DLL");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "GetDevMode_Tel");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "GetDevMode_Tel");
             }
 
             return new PBLong();
@@ -90,11 +90,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "SANDU.DLL");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "DevCount_Tel");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "DevCount_Tel");
             }
 
             return new PBLong();
@@ -111,11 +111,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "SANDU.DLL");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "SANDU.DLL");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "Check_State");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "Check_State");
             }
 
             return new PBLong();
@@ -138,13 +138,13 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
             	// The ";Ansi" suffix in the reported name marks that this entry point is bound
             	// with ANSI string marshaling.
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_Init;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_Init;Ansi");
             }
 
             return new PBBoolean();
@@ -168,11 +168,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_Open;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_Open;Ansi");
             }
 
             return new PBLong();
@@ -189,11 +189,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_Close");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_Close");
             }
 		}
 		
@@ -215,11 +215,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_Query;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_Query;Ansi");
             }
 
             return new PBBoolean();
@@ -242,11 +242,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_CheckSum;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_CheckSum;Ansi");
             }
 
             return new PBBoolean();
@@ -267,11 +267,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_GetRandom32");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_GetRandom32");
             }
 
             return new PBBoolean();
@@ -289,11 +289,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_ChangeLED");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_ChangeLED");
             }
 
             return new PBBoolean();
@@ -313,11 +313,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_ChangeMode");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_ChangeMode");
             }
 
             return new PBBoolean();
@@ -341,11 +341,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_ChangePassword");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_ChangePassword");
             }
 
             return new PBBoolean();
@@ -368,11 +368,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_GetSerial;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_GetSerial;Ansi");
             }
 
             return new PBBoolean();
@@ -393,11 +393,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_GetPublicSize");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_GetPublicSize");
             }
 
             return new PBBoolean();
@@ -416,11 +416,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_GetProtectSize");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_GetProtectSize");
             }
 
             return new PBBoolean();
@@ -439,11 +439,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_GetDriverMemorySize");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_GetDriverMemorySize");
             }
 
             return new PBBoolean();
@@ -469,11 +469,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_ReadPublicMemory;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_ReadPublicMemory;Ansi");
             }
 
             return new PBBoolean();
@@ -497,11 +497,11 @@ using Sybase.PowerBuilder;
 		    } 
 		    catch (System.DllNotFoundException e)
 		    {
-		    	PBRuntimeError.Throw(RuntimeErrorCode.CantLoadLibrary, "skrtl.dll");
+		    	PBRuntimeError.Throw(RuntimeErrorCode.DllNotFound, "skrtl.dll");
 		    }
 		    catch (System.EntryPointNotFoundException e)
             {
-            	PBRuntimeError.Throw(RuntimeErrorCode.CantFindProcInDLL, "SK_ReadProtectMemory;Ansi");
+            	PBRuntimeError.Throw(RuntimeErrorCode.EntryPointNotFound, "SK_ReadProtectMemory;Ansi");
             }
 
             return new PBBoolean();

@@ -9,11 +9,11 @@ namespace Sybase.PowerBuilder
 	public enum PBFunctionType { External, C, ExternalApi, Public }
 	public enum PBGroupType { Application }
 
-	/// <summary>Library not found and entry point not found, each under the names the files use.</summary>
+	/// <summary>Library not found and entry point not found.</summary>
 	public enum RuntimeErrorCode
 	{
-		DllNotFound = 1, CouldNotFindDLL = 1, FunctionLibraryNotFound = 1, CantLoadLibrary = 1,
-		EntryPointNotFound = 2, CouldNotFindEntryPointInDLL = 2, FunctionEntryPointNotFound = 2, CantFindProcInDLL = 2,
+		DllNotFound = 1,
+		EntryPointNotFound = 2,
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
