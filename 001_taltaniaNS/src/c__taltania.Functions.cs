@@ -5,7 +5,7 @@ using Sybase.PowerBuilder;
 [Sybase.PowerBuilder.PBGroupAttribute("taltania", Sybase.PowerBuilder.PBGroupType.Application, @"d:\taltania\taltania.pbl", null)]
 public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 {
-	[Sybase.PowerBuilder.PBFunctionAttribute("sk_readdrivermemory", new string[] {"long", "integer", "ref string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"skrtl.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("sk_readdrivermemory", new string[] {"long", "integer", "ref string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"skrtl.dll")]
 	public static Sybase.PowerBuilder.PBBoolean sk_readdrivermemory(Sybase.PowerBuilder.PBLong hkey, Sybase.PowerBuilder.PBInt index, ref Sybase.PowerBuilder.PBString buffer, Sybase.PowerBuilder.PBInt size)
 	{
 		try
@@ -60,7 +60,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		// false, if that call returns without throwing.
 		return new PBBoolean();
 	}
-	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writepublicmemory", new string[] {"long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"skrtl.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writepublicmemory", new string[] {"long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"skrtl.dll")]
 	public static Sybase.PowerBuilder.PBBoolean sk_writepublicmemory(Sybase.PowerBuilder.PBLong hkey, Sybase.PowerBuilder.PBInt index, Sybase.PowerBuilder.PBString buffer, Sybase.PowerBuilder.PBInt size)
 	{
 		try
@@ -96,7 +96,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 	}
 	// This takes an extra long password ahead of the index. Otherwise it is marshalled like the
 	// other write calls, with input only and no copy back.
-	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writeprotectmemory", new string[] {"long", "long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"skrtl.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writeprotectmemory", new string[] {"long", "long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"skrtl.dll")]
 	public static Sybase.PowerBuilder.PBBoolean sk_writeprotectmemory(Sybase.PowerBuilder.PBLong hkey, Sybase.PowerBuilder.PBLong password, Sybase.PowerBuilder.PBInt index, Sybase.PowerBuilder.PBString buffer, Sybase.PowerBuilder.PBInt size)
 	{
 		try
@@ -132,7 +132,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		return new PBBoolean();
 	}
-	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writedrivermemory", new string[] {"long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"skrtl.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("sk_writedrivermemory", new string[] {"long", "integer", "string", "integer"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"skrtl.dll")]
 	public static Sybase.PowerBuilder.PBBoolean sk_writedrivermemory(Sybase.PowerBuilder.PBLong hkey, Sybase.PowerBuilder.PBInt index, Sybase.PowerBuilder.PBString buffer, Sybase.PowerBuilder.PBInt size)
 	{
 		try
@@ -168,7 +168,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 	}
 	// The entry point is the ANSI CreateMutexA, so the name is marshalled as an ANSI string. The
 	// return is the raw handle, where 0 means failure.
-	[Sybase.PowerBuilder.PBFunctionAttribute("createmutex", new string[] {"long", "ulong", "string"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"kernel32.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("createmutex", new string[] {"long", "ulong", "string"}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"kernel32.dll")]
 	public static Sybase.PowerBuilder.PBULong createmutex(Sybase.PowerBuilder.PBLong lpmutexattributes, Sybase.PowerBuilder.PBULong binitialowner, Sybase.PowerBuilder.PBString lpname)
 	{
 		try
@@ -202,7 +202,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 	}
 	// This must be called straight after createmutex, before any other call that could reset the
 	// thread's last error. Only then does it tell whether a named mutex already existed.
-	[Sybase.PowerBuilder.PBFunctionAttribute("getlasterror", new string[] {}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.ExternalApi, @"kernel32.dll")]
+	[Sybase.PowerBuilder.PBFunctionAttribute("getlasterror", new string[] {}, Sybase.PowerBuilder.PBModifier.None, Sybase.PowerBuilder.PBFunctionType.External, @"kernel32.dll")]
 	public static Sybase.PowerBuilder.PBULong getlasterror()
 	{
 		try

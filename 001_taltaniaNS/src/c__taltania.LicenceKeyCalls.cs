@@ -7,7 +7,7 @@ using Sybase.PowerBuilder;
 
         #region Functions
 		
-		[PBFunction("isring_tel", new string[] {"long"}, PBModifier.None, PBFunctionType.C, "SANDU.DLL")]
+		[PBFunction("isring_tel", new string[] {"long"}, PBModifier.None, PBFunctionType.External, "SANDU.DLL")]
 		public static PBBoolean isring_tel(PBLong port) 
 		{
 		    try 
@@ -35,7 +35,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("changedevmode_tel", new string[] {"long", "long"}, PBModifier.None, PBFunctionType.C, "SANDU.DLL")]
+		[PBFunction("changedevmode_tel", new string[] {"long", "long"}, PBModifier.None, PBFunctionType.External, "SANDU.DLL")]
 		public static PBBoolean changedevmode_tel(PBLong port, PBLong devmode) 
 		{
 		    try 
@@ -57,7 +57,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("getdevmode_tel", new string[] {"long"}, PBModifier.None, PBFunctionType.C, "SANDU.DLL")]
+		[PBFunction("getdevmode_tel", new string[] {"long"}, PBModifier.None, PBFunctionType.External, "SANDU.DLL")]
 		public static PBLong getdevmode_tel(PBLong port) 
 		{
 		    try 
@@ -80,7 +80,7 @@ using Sybase.PowerBuilder;
             return new PBLong();
 		}
 		
-		[PBFunction("devcount_tel", new string[] {}, PBModifier.None, PBFunctionType.C, "SANDU.DLL")]
+		[PBFunction("devcount_tel", new string[] {}, PBModifier.None, PBFunctionType.External, "SANDU.DLL")]
 		public static PBLong devcount_tel() 
 		{
 		    try 
@@ -100,7 +100,7 @@ using Sybase.PowerBuilder;
             return new PBLong();
 		}
 		
-		[PBFunction("check_state", new string[] {"long"}, PBModifier.None, PBFunctionType.C, "SANDU.DLL")]
+		[PBFunction("check_state", new string[] {"long"}, PBModifier.None, PBFunctionType.External, "SANDU.DLL")]
 		public static PBLong check_state(PBLong port) 
 		{
 		    try 
@@ -121,7 +121,7 @@ using Sybase.PowerBuilder;
             return new PBLong();
 		}
 		
-		[PBFunction("sk_init", new string[] {"ref sk_init_data"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_init", new string[] {"ref sk_init_data"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_init_c__sk_init_data<T0>(ref T0 pdata) where T0:c__sk_init_data 
 		{
 		    try 
@@ -150,7 +150,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_open", new string[] {"uint", "ref string"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_open", new string[] {"uint", "ref string"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBLong sk_open(PBUInt useridd, ref PBString szkeypath) 
 		{
 		    try 
@@ -178,7 +178,7 @@ using Sybase.PowerBuilder;
             return new PBLong();
 		}
 		
-		[PBFunction("sk_close", new string[] {"long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_close", new string[] {"long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static void sk_close(PBLong hkey) 
 		{
 		    try 
@@ -197,7 +197,7 @@ using Sybase.PowerBuilder;
             }
 		}
 		
-		[PBFunction("sk_query", new string[] {"long", "long", "string", "ref string"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_query", new string[] {"long", "long", "string", "ref string"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_query(PBLong hkey, PBLong size, PBString skinput, ref PBString skoutput) 
 		{
 		    try 
@@ -225,7 +225,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_checksum", new string[] {"long", "string", "long", "ref long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_checksum", new string[] {"long", "string", "long", "ref long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_checksum(PBLong hkey, PBString skbuffer, PBLong length, ref PBLong checksum32) 
 		{
 		    try 
@@ -252,7 +252,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_getrandom32", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_getrandom32", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_getrandom32(PBLong hkey, ref PBLong dwrandom) 
 		{
 		    try 
@@ -277,7 +277,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_changeled", new string[] {"long", "long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_changeled", new string[] {"long", "long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_changeled(PBLong hkey, PBLong state) 
 		{
 		    try 
@@ -299,7 +299,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_changemode", new string[] {"long", "integer"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_changemode", new string[] {"long", "integer"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_changemode(PBLong hkey, PBInt keymode) 
 		{
 		    try 
@@ -327,7 +327,7 @@ using Sybase.PowerBuilder;
 		/// Both password and npassword travel as plain 32-bit integers; psdtype is passed through
 		/// uninterpreted.
 		/// </summary>
-		[PBFunction("sk_changepassword", new string[] {"long", "long", "long", "long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_changepassword", new string[] {"long", "long", "long", "long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_changepassword(PBLong hkey, PBLong password, PBLong npassword, PBLong psdtype) 
 		{
 		    try 
@@ -351,7 +351,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_getserial", new string[] {"long", "ref string", "long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_getserial", new string[] {"long", "ref string", "long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_getserial(PBLong hkey, ref PBString buffer, PBLong size) 
 		{
 		    try 
@@ -378,7 +378,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_getpublicsize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_getpublicsize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_getpublicsize(PBLong hkey, ref PBLong size) 
 		{
 		    try 
@@ -403,7 +403,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_getprotectsize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_getprotectsize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_getprotectsize(PBLong hkey, ref PBLong size) 
 		{
 		    try 
@@ -426,7 +426,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_getdrivermemorysize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_getdrivermemorysize", new string[] {"long", "ref long"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_getdrivermemorysize(PBLong hkey, ref PBLong size) 
 		{
 		    try 
@@ -449,7 +449,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_readpublicmemory", new string[] {"long", "integer", "ref string", "integer"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_readpublicmemory", new string[] {"long", "integer", "ref string", "integer"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_readpublicmemory(PBLong hkey, PBInt index, ref PBString buffer, PBInt size) 
 		{
 		    try 
@@ -479,7 +479,7 @@ using Sybase.PowerBuilder;
             return new PBBoolean();
 		}
 		
-		[PBFunction("sk_readprotectmemory", new string[] {"long", "long", "integer", "ref string", "integer"}, PBModifier.None, PBFunctionType.C, "skrtl.dll")]
+		[PBFunction("sk_readprotectmemory", new string[] {"long", "long", "integer", "ref string", "integer"}, PBModifier.None, PBFunctionType.External, "skrtl.dll")]
 		public static PBBoolean sk_readprotectmemory(PBLong hkey, PBLong password, PBInt index, ref PBString buffer, PBInt size) 
 		{
 		    try 

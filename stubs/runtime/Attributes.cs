@@ -4,9 +4,9 @@ using System;
 
 namespace Sybase.PowerBuilder
 {
-	public enum VariableTypeKind { kGlobalVar, Global }
+	public enum VariableTypeKind { Global }
 	public enum PBModifier { None, Public }
-	public enum PBFunctionType { External, C, ExternalApi, Public }
+	public enum PBFunctionType { External, Public }
 	public enum PBGroupType { Application }
 
 	/// <summary>Library not found and entry point not found.</summary>
