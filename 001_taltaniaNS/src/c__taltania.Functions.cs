@@ -237,7 +237,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		PBLong ll_row = PBLong.DefaultValue;
 		Sybase.PowerBuilder.PBDataStore lds_set = null;
 
-		lds_set = (Sybase.PowerBuilder.PBDataStore)(object)CreateInstance(typeof(Sybase.PowerBuilder.Win.PBDataStore));
+		lds_set = (Sybase.PowerBuilder.PBDataStore)CreateInstance(typeof(Sybase.PowerBuilder.Win.PBDataStore));
 		lds_set.DataObject = new PBString("d_based_system_set");
 		lds_set.SetTransObject(sqlca);
 		lds_set.Retrieve();
@@ -266,7 +266,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		gs_saleprice = (PBString)lo_data[new PBString("sale_price"), li_buffer, la_row, PBBoolean.True];
 		// Only an exact lowercase "y" sets the flag. "Y", null or any other text turns it off, so
 		// the database must store lowercase.
-		if ((bool)((PBString)lo_data[new PBString("two_unit"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("two_unit"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gb_two_unit = new PBBoolean(true);
 		}
@@ -274,7 +274,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		{
 			gb_two_unit = new PBBoolean(false);
 		}
-		if ((bool)((PBString)lo_data[new PBString("manager_validdate"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("manager_validdate"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gb_manager_validdate = new PBBoolean(true);
 		}
@@ -282,7 +282,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		{
 			gb_manager_validdate = new PBBoolean(false);
 		}
-		if ((bool)((PBString)lo_data[new PBString("allow_nill"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("allow_nill"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gb_allow_nill = new PBBoolean(true);
 		}
@@ -292,7 +292,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		}
 		// Unlike the flags above, this one stays a "y"/"n" string, and anything other than "y"
 		// becomes "n". Callers compare against these two literals.
-		if ((bool)((PBString)lo_data[new PBString("bprice_taxflag"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("bprice_taxflag"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gs_bprice_taxflag = new PBString("y");
 		}
@@ -300,7 +300,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		{
 			gs_bprice_taxflag = new PBString("n");
 		}
-		if ((bool)((PBString)lo_data[new PBString("price_taxflag"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("price_taxflag"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gs_price_taxflag = new PBString("y");
 		}
@@ -308,7 +308,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		{
 			gs_price_taxflag = new PBString("n");
 		}
-		if ((bool)((PBString)lo_data[new PBString("show_wprice"), li_buffer, la_row, PBBoolean.True] == new PBString("y")))
+		if ((PBString)lo_data[new PBString("show_wprice"), li_buffer, la_row, PBBoolean.True] == new PBString("y"))
 		{
 			gb_show_wprice = new PBBoolean(true);
 		}
@@ -332,7 +332,7 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		ls_newlist = ls_newlist + new PBString(",") + gs_path + new PBString(@"\face.pbl");
 		// SetLibraryList returns 1 on success. On failure the old list stays in place and only a
 		// message box is shown.
-		if ((bool)(SetLibraryList(ls_newlist) != new PBInt(1)))
+		if (SetLibraryList(ls_newlist) != new PBInt(1))
 		{
 			Sybase.PowerBuilder.Win.PBSystemFunctions.MessageBox(new PBString("提示"), new PBString(@"添加report.pbl，face.pbl失败!"));
 		}
@@ -343,11 +343,11 @@ public partial class c__taltania : Sybase.PowerBuilder.PBApplication
 		// This creates the standard global objects that the rest of the program uses. sqlca must
 		// exist before of_get_systemset runs.
 		AppName = new PBString("taltania");
-		message = (Sybase.PowerBuilder.PBMessage)(object)CreateInstance(typeof(Sybase.PowerBuilder.PBMessage));
-		sqlca = (Sybase.PowerBuilder.PBTransaction)(object)CreateInstance(typeof(Sybase.PowerBuilder.PBTransaction));
-		sqlda = (Sybase.PowerBuilder.PBDynamicDescriptionArea)(object)CreateInstance(typeof(Sybase.PowerBuilder.PBDynamicDescriptionArea));
-		sqlsa = (Sybase.PowerBuilder.PBDynamicStagingArea)(object)CreateInstance(typeof(Sybase.PowerBuilder.PBDynamicStagingArea));
-		error = (Sybase.PowerBuilder.PBError)(object)CreateInstance(typeof(Sybase.PowerBuilder.PBError));
+		message = (Sybase.PowerBuilder.PBMessage)CreateInstance(typeof(Sybase.PowerBuilder.PBMessage));
+		sqlca = (Sybase.PowerBuilder.PBTransaction)CreateInstance(typeof(Sybase.PowerBuilder.PBTransaction));
+		sqlda = (Sybase.PowerBuilder.PBDynamicDescriptionArea)CreateInstance(typeof(Sybase.PowerBuilder.PBDynamicDescriptionArea));
+		sqlsa = (Sybase.PowerBuilder.PBDynamicStagingArea)CreateInstance(typeof(Sybase.PowerBuilder.PBDynamicStagingArea));
+		error = (Sybase.PowerBuilder.PBError)CreateInstance(typeof(Sybase.PowerBuilder.PBError));
 	}
 	[Sybase.PowerBuilder.PBEventAttribute("destroy")]
 	public override void destroy()

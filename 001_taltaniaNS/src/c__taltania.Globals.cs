@@ -86,8 +86,8 @@ public partial class c__taltania : PBApplication
 			"face.pbd;report.pbd;reportdesign.pbd;advguicontrols.pbd;advguiobjects.pbd;sendsmsproxy.pbd");
 		// Both calls return the same current application object. The second stores that object in
 		// the global taltania so other code can reach it.
-		c__taltania mainobj = ((c__taltania)c__taltania.GetCurrentApplication());
-		mainobj.taltania = ((c__taltania)c__taltania.GetCurrentApplication());
+		c__taltania mainobj = c__taltania.GetCurrentApplication();
+		mainobj.taltania = c__taltania.GetCurrentApplication();
 		// The message loop runs here, and Main returns only when the session's windows have
 		// closed.
 		pbsess.RunWinForm(); 

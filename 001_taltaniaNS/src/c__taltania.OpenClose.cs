@@ -19,7 +19,6 @@ public partial class c__taltania : PBApplication
 		PBEnvironment lenv = (PBEnvironment)PBSession.CurrentSession.CreateInstance(typeof(PBEnvironment));
 		PBInt li_width = PBInt.DefaultValue;
 		PBInt li_height = PBInt.DefaultValue;
-		_ = PBBoolean.DefaultValue;
 		c__sk_init_data lstr_init = (c__sk_init_data)PBSession.CurrentSession.CreateInstance(typeof(c__sk_init_data));
 		PBString ls_open_buf = PBString.DefaultValue;
 		PBLong ll_handle = PBLong.DefaultValue;
@@ -38,13 +37,13 @@ public partial class c__taltania : PBApplication
 		}
 		gu_win32 = (c__u_win32api)CreateInstance(typeof(c__u_win32api));
 		PBSystemFunctions.Open<c__w_splash>(ref w_splash);
-		gs_path = (PBString)PBSystemFunctions.GetCurrentDirectory();
-		gl_time = (PBLong)PBSystemFunctions.ProfileInt(gs_path + "\\app.ini", "idle", "time", 0);
+		gs_path = PBSystemFunctions.GetCurrentDirectory();
+		gl_time = PBSystemFunctions.ProfileInt(gs_path + "\\app.ini", "idle", "time", 0);
 		gi_search = PBSystemFunctions.ProfileInt(gs_path + "\\app.ini", "application", "search", 0);
 		gi_searchfrom = PBSystemFunctions.ProfileInt(gs_path + "\\app.ini", "application", "searchfrom", 1);
 		gs_printnow = PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "print", "printnow", "n");
 		gs_printsingle = PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "print", "printsingle", "y");
-		ls_tip = (PBString)PBCoreFunctions.String(PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "application", "tip", "1"));
+		ls_tip = PBCoreFunctions.String(PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "application", "tip", "1"));
 		lstr_init.cbsize = 32;
 		lstr_init.keymode = km_hid;
 		lstr_init.sdkversion = 1;
@@ -110,7 +109,7 @@ public partial class c__taltania : PBApplication
 			}
 		}
 		sk_close(ll_handle);
-		gl_time = (PBLong)PBCoreFunctions.Long(PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "idle", "time", ""));
+		gl_time = PBCoreFunctions.Long(PBSystemFunctions.ProfileString(gs_path + "\\app.ini", "idle", "time", ""));
 		if (gs_english_flag == "n")
 		{
 			PBSystemFunctions.Open<c__w_main>(ref w_main);
