@@ -13,7 +13,7 @@ namespace PBCanvas{
 
 		public void PBPaint(object pbObj){
 			try{
-				OriginalControl = ((PBDragObject)(PBUserObject)pbObj).GetControl();
+				OriginalControl = ((PBDragObject)pbObj).GetControl();
 
 				pbCtrl = new PBObject();
                 pbCtrl.RegisterPBUserObject((PBUserObject)pbObj);
@@ -40,7 +40,7 @@ namespace PBCanvas{
         }
 		
 		public Control GetPBControl(){
-			return (Control)pbCtrl;
+			return pbCtrl;
 		}
 
         private void ctrl_Resize(object sender, EventArgs e)
