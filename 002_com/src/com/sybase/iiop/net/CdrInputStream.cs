@@ -2,10 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using System.IO;
-using BigDecimal = System.Decimal;
-using SqlDate = System.DateTime;
-using SqlTime = System.DateTime;
-using SqlTimestamp = System.DateTime;
 using com.sybase.org.omg.IOP;
 using com.sybase.org.omg.GIOP;
 
@@ -731,33 +727,33 @@ namespace com.sybase.iiop.net
     }
 
 
-  public BigDecimal readDecimal()
+  public Decimal readDecimal()
   {
     return _helper.readDecimal();
   }
 
-  public BigDecimal? readDecimalValue()
+  public Decimal? readDecimalValue()
   {
     return _helper.readDecimalValue();
   }
 
 
-  public SqlDate readDateTime()
+  public DateTime readDateTime()
   {
     return _helper.readDateTime();
   }
 
-  public SqlDate? readDateTimeValue()
+  public DateTime? readDateTimeValue()
   {
     return _helper.readDateTimeValue();
   }
 
-  public SqlDate? readDateValue()
+  public DateTime? readDateValue()
   {
     return _helper.readDateValue();
   }
 
-  public SqlTime? readTimeValue()
+  public DateTime? readTimeValue()
   {
     return _helper.readTimeValue();
   }
@@ -912,18 +908,18 @@ namespace com.sybase.iiop.net
 	    return vret;
 	}
 
-	public BigDecimal readDecimal()
+	public Decimal readDecimal()
 	{
 	    return readDecimalValue().Value;
 	}
 
 
         // converts BCD value to .NET Decimal type value.
-	public BigDecimal? readDecimalValue()
+	public Decimal? readDecimalValue()
 	{
             BCD.Decimal bcdValue = BCD.DecimalHelper.read(_is);
             string numValue = getString(bcdValue.value);
-            BigDecimal? netValue = BigDecimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
+            Decimal? netValue = Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
             return netValue;
 	}
 
@@ -948,24 +944,24 @@ namespace com.sybase.iiop.net
 	    return convert(rs, extInfo);
 	}
 
-	public SqlDate readDateTime()
+	public DateTime readDateTime()
 	{
 	    return readDateTimeValue().Value;
 	}
 
-	public SqlDate? readDateTimeValue()
+	public DateTime? readDateTimeValue()
 	{
 	    MJD.Timestamp timestampValue = MJD.TimestampHelper.read(_is);
 	    return convert(timestampValue);
 	}
 
-	public SqlDate? readDateValue()
+	public DateTime? readDateValue()
 	{
 	    MJD.Date dateValue = MJD.DateHelper.read(_is);
 	    return convert(dateValue);
 	}
 
-	public SqlTime? readTimeValue()
+	public DateTime? readTimeValue()
 	{
 	    MJD.Time timeValue = MJD.TimeHelper.read(_is);
 	    return convert(timeValue);
@@ -1027,19 +1023,19 @@ namespace com.sybase.iiop.net
 
 
 	// local normal functions
-	private SqlDate toLocal(SqlDate x)
+	private DateTime toLocal(DateTime x)
 	{
 	    return new DateTime(x.Ticks, DateTimeKind.Local);
 	}
 
-        public SqlTime? convert(MJD.Time x)
+        public DateTime? convert(MJD.Time x)
         {
                 DateTime now = DateTime.Now;
                 DateTime _d = new DateTime(now.Year, now.Month, now.Day, 0, 0, 0, DateTimeKind.Utc);
 		return toLocal(_d.AddTicks( (long)(Math.Round(x.timeValue * 86400 * 10000000.0, 0))));
         }
 
-        public SqlTimestamp? convert(MJD.Timestamp x)
+        public DateTime? convert(MJD.Timestamp x)
         {
                 DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 double _d = x.dateValue - 15020;
@@ -1048,7 +1044,7 @@ namespace com.sybase.iiop.net
 
         }
 
-        public SqlDate? convert(MJD.Date x)
+        public DateTime? convert(MJD.Date x)
         {
                 DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 double _d = x.dateValue - 15020;
@@ -1325,44 +1321,44 @@ namespace com.sybase.iiop.net
 	    return vret;
 	}
 
-	public BigDecimal readDecimal()
+	public Decimal readDecimal()
 	{
 	    return readDecimalValue().Value;
 	}
 
-	public BigDecimal? readDecimalValue()
+	public Decimal? readDecimalValue()
 	{
 	    string value = _is.readString();
-	    BigDecimal? vret;
+	    Decimal? vret;
 	    bool nullFlag = _is.readBoolean();
 	    if (nullFlag) {
 		vret = null;
 	    } else {
-		vret = BigDecimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+		vret = Decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 	    }
 	    return vret;
 
 	}
 
-	public  SqlDate readDateTime()
+	public  DateTime readDateTime()
 	{
 	    return readDateTimeValue().Value;
 	}
 
-	public  SqlDate? readDateValue()
+	public  DateTime? readDateValue()
 	{
 	    return readDateTimeValue();
 	}
 
-	public  SqlTime? readTimeValue()
+	public  DateTime? readTimeValue()
 	{
 	    return readDateTimeValue();
 	}
 
-	public  SqlDate? readDateTimeValue()
+	public  DateTime? readDateTimeValue()
 	{
             XDT.DateTimeValue value = XDT.DateTimeValueHelper.read(_is);
-            SqlDate? vret;
+            DateTime? vret;
 	    {
             if(value.isNull)
             {
