@@ -62,21 +62,21 @@ public abstract class Base16Binary {
   /// <param name="length">The number of bytes to encode.</param>
 
   public static string toString(byte[] bytes, int offset, int length) {
-    char[] out_renamed;
+    char[] chars;
     int i;
     int j;
     int c;
 
-    out_renamed = new char[length * 2];
+    chars = new char[length * 2];
 
     for (i = 0, j = 0; i < length; ++i, j += 2) {
       // Adding 256 and masking keeps c in 0..255, e.g. 0xFF gives 255, split into nibbles 15 and
       // 15 for "FF".
       c = (bytes[offset + i] + 256) & 255;
-      out_renamed[j] = hexDigit(c >> 4);
-      out_renamed[j+1] = hexDigit(c & 15);
+      chars[j] = hexDigit(c >> 4);
+      chars[j+1] = hexDigit(c & 15);
     }
-    return new string(out_renamed);
+    return new string(chars);
   }
 
   /// <summary>

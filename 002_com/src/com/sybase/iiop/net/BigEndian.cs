@@ -73,8 +73,8 @@ namespace com.sybase.iiop.net
 
 		public static void setShort(byte[] bytes, int offset, short value) 
 		{
-			bytes[offset]   = (byte)((value >> 8)  & (short)0x00ff);
-			bytes[offset+1] = (byte)(value         & (short)0x00ff);
+			bytes[offset]   = (byte)((value >> 8)  & 0x00ff);
+			bytes[offset+1] = (byte)(value         & 0x00ff);
 		}
 
 		public static void setInt(byte[] bytes, int value) 

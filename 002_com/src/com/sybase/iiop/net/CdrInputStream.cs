@@ -541,7 +541,7 @@ namespace com.sybase.iiop.net
     // Encapsulations
     public bool begin()
     {
-      int size = readInt(); // encaps length ignored
+      readInt(); // encaps length ignored
       bool saveLittle = _little;
       _little = readBoolean();
       return saveLittle;
@@ -784,7 +784,7 @@ namespace com.sybase.iiop.net
       if (length == -1) {
 	return null;
       } else if (length == 0) {
-	return (byte[]) EMPTY_BYTE_ARRAY;
+	return EMPTY_BYTE_ARRAY;
       } else {
 	byte[] buf = new byte[length];
 	readByteArray(buf, 0, length);
@@ -840,12 +840,12 @@ namespace com.sybase.iiop.net
 
     protected int read_ushort_no_align_big_endian()
     {
-      return (int)(ushort)BigEndian.getShort(_buffer, _offset);
+      return (ushort)BigEndian.getShort(_buffer, _offset);
     }
 
     protected int read_ushort_no_align_little_endian()
     {
-      return (int)(ushort)LittleEndian.getShort(_buffer, _offset);
+      return (ushort)LittleEndian.getShort(_buffer, _offset);
     }
 
 
@@ -889,7 +889,7 @@ namespace com.sybase.iiop.net
 	{
 	    _is.readAlign(1, 1);
 
-	    int value = (int) _is._buffer[_is._offset++];
+	    int value = _is._buffer[_is._offset++];
 	    char ch = (char)(value & 0xff);
 
 	    return ch;
@@ -919,22 +919,17 @@ namespace com.sybase.iiop.net
 	{
             BCD.Decimal bcdValue = BCD.DecimalHelper.read(_is);
             string numValue = getString(bcdValue.value);
-            Decimal? netValue = Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
-            return netValue;
+            return Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public DataTable readDataTableWithExtInfo()
 	{
-	    bool extInfo = true;
-
-	    return readDataTable(extInfo);
+	    return readDataTable(true);
 	}
 
 	public DataTable readDataTable()
 	{
-	    bool extInfo = false;
-
-	    return readDataTable(extInfo);
+	    return readDataTable(false);
 	}
 
 	public DataTable readDataTable(bool extInfo)
@@ -1183,8 +1178,7 @@ namespace com.sybase.iiop.net
 		      if (!column0.nulls[row]) {
 			    // convert BCD to Decimal
 			    string numValue = getString(column0.values.decimalValues()[row].value);
-			    Decimal? netValue = Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
-			    dataTable.Rows[row][column] = netValue;
+			    dataTable.Rows[row][column] = Decimal.Parse(numValue, System.Globalization.CultureInfo.InvariantCulture);
 		      }
 		    }
 		  }
@@ -1240,10 +1234,9 @@ namespace com.sybase.iiop.net
 	    for (int column = 0; column < columns; column++) {
 	      TabularResults.Column column0 = rs.columns[column];
 	      DataColumn dataColumn = dataTable.Columns[column];
-	      dataColumn.ReadOnly = (column0.flags & 32) != 0;       // read-only flag
-	      dataColumn.AutoIncrement = (column0.flags & 1) != 0;   // identity flag
+	      dataColumn.ReadOnly = (column0.flags & TabularResults.FLAG_READONLY_const._value) != 0;       // read-only flag
+	      dataColumn.AutoIncrement = (column0.flags & TabularResults.FLAG_AUTO_INCREMENT_const._value) != 0;   // identity flag
 
-	      bool unique = (column0.flags & 16) != 0;               // key flag
 
 	      for (int row = 0; row < rs.rows; row++) {
 		if (column0.nulls[row]) {
@@ -1376,7 +1369,7 @@ namespace com.sybase.iiop.net
 		     	kind = DateTimeKind.Local;
 		   }
 
-		   DateTime sdate = new DateTime(info.year, (int) info.month, (int) info.day, (int) info.hour, (int) info.minute, (int) info.second, kind);
+		   DateTime sdate = new DateTime(info.year, info.month, info.day, info.hour, info.minute, info.second, kind);
 
 		   // add nanosecond.  XDT has 100 ns precision.
 
@@ -1390,16 +1383,14 @@ namespace com.sybase.iiop.net
 	public  DataTable readDataTable()
 	{
 	    XDT.DataTable value = XDT.DataTableHelper.read(_is);
-            DataTable vret = XDT.DataTableUtil.convert(value);
-            return vret;
+            return XDT.DataTableUtil.convert(value);
 
 	}
 
 	public  DataTable readDataTableWithExtInfo()
 	{
 	    XDT.DataTable value = XDT.DataTableHelper.read(_is);
-	    DataTable vret = XDT.DataTableUtil.convert(value, true);
-	    return vret;
+	    return XDT.DataTableUtil.convert(value, true);
 	}
 
     }

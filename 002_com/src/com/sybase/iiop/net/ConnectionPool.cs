@@ -30,7 +30,7 @@ public class ConnectionPool {
   /// <summary>
   /// Milliseconds; fallback lifetime of a cached lookup when no host list came back.
   /// </summary>
-  private long _lookupCacheTimeout = (long)600000;
+  private long _lookupCacheTimeout = 600000;
   private ArrayList _requestKeys = new ArrayList();
   private ClusterService _clusterService;
   
@@ -272,7 +272,7 @@ public class ConnectionPool {
 	for(int connType=1; connType <= 2; ++connType){
 	  // look for connections in the pool
 	  // connType == 1, 
-	  bool lookForExistingConnections = connType == 1 ? true : false;
+	  bool lookForExistingConnections = connType == 1;
 	  // Pooled connections are checked across the whole list before any new connection is opened.
 	  for(int genN=0; genN<size; ++genN) {
 	    // Starts at the stored index and wraps, e.g. index 2 of 3 tries 2, 0, 1.
