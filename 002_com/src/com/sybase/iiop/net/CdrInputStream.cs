@@ -200,8 +200,7 @@ namespace com.sybase.iiop.net
       if(giop_major != 1 || giop_minor < 0 || giop_minor > 2) {
         throw new CorbaMarshalException("GIOP version " + giop_major + "." + giop_minor + " is not supported");
       }
-      int vers = giop_minor;
-      gv.giopVersion = vers;
+      gv.giopVersion = giop_minor;
 
       int flags = readByte();
       _little = (flags & 1) != 0;
@@ -234,9 +233,8 @@ namespace com.sybase.iiop.net
       TargetAddress t;
       switch(msg_type) {
       case MsgType_1_1._Request:
-        vers = giop_minor;
-        switch(vers) {
-        case 0:
+        switch(giop_minor) {
+        case GiopVersion.VERSION_1_0:
           RequestHeader_1_0 rv0 = RequestHeader_1_0Helper.read(this);
           RequestHeader_1_2 reqv0 = new RequestHeader_1_2();
           reqv0.service_context = rv0.service_context;
@@ -247,7 +245,7 @@ namespace com.sybase.iiop.net
           t.object_key(rv0.object_key);
           gv.request = reqv0;
           break;
-        case 1:
+        case GiopVersion.VERSION_1_1:
           RequestHeader_1_1 rv1 = RequestHeader_1_1Helper.read(this);
           RequestHeader_1_2 reqv1 = new RequestHeader_1_2();
           reqv1.service_context = rv1.service_context;
@@ -258,7 +256,7 @@ namespace com.sybase.iiop.net
           t.object_key(rv1.object_key);
           gv.request = reqv1;
           break;
-        case 2:
+        case GiopVersion.VERSION_1_2:
           gv.request = RequestHeader_1_2Helper.read(this);
           if(_length > _offset) {
             readAlign(8, 0); // empty array
@@ -270,7 +268,7 @@ namespace com.sybase.iiop.net
 	}
         break;
       case MsgType_1_1._Reply:
-        if (giop_minor < 2) {
+        if (giop_minor < GiopVersion.VERSION_1_2) {
           // GIOP 1.0 and 1.1 put the service contexts first.
           ReplyHeader_1_0 rp0 = ReplyHeader_1_0Helper.read(this);
           ReplyHeader_1_2 rp = new ReplyHeader_1_2();
@@ -281,7 +279,7 @@ namespace com.sybase.iiop.net
         } else {
           gv.reply = ReplyHeader_1_2Helper.read(this);
         }
-        if (giop_minor >= 2) {
+        if (giop_minor >= GiopVersion.VERSION_1_2) {
           if(_length > _offset) {
             readAlign(8, 0); // empty array
           }
@@ -291,10 +289,9 @@ namespace com.sybase.iiop.net
 	}
         break;
       case MsgType_1_1._LocateRequest:
-        vers = giop_minor;
-        switch(vers) {
-        case 0:
-        case 1:
+        switch(giop_minor) {
+        case GiopVersion.VERSION_1_0:
+        case GiopVersion.VERSION_1_1:
           LocateRequestHeader_1_0 r0 = LocateRequestHeader_1_0Helper.read(this);
           LocateRequestHeader_1_2 r = new LocateRequestHeader_1_2();
           r.request_id = r0.request_id;
