@@ -30,8 +30,7 @@ namespace com.sybase.CORBA
         /// </summary>
         public ObjectRef resolve(NameComponent[] ncArray)
         {
-            string s=toString(ncArray);
-            return resolve_str(s);
+            return resolve_str(toString(ncArray));
         }
 
         public ObjectRef resolve_str(string name)
@@ -610,8 +609,7 @@ namespace com.sybase.CORBA
 	        if(i < len) {
                 try 
                 {
-                    string ss = addr.Substring(i);
-                    port = Convert.ToInt32(ss);
+                    port = Convert.ToInt32(addr.Substring(i));
 	            } 
                 catch (Exception) 
                 {
@@ -672,9 +670,9 @@ namespace com.sybase.CORBA
             public int _port;
             public int _version;
 
-            public Addr(string h, int port, int ver) 
+            public Addr(string host, int port, int ver) 
             {
-                _host = h;
+                _host = host;
                 _port = port;
                 _version = ver;
             }

@@ -317,8 +317,8 @@ namespace com.sybase.org.omg.CosTransactions
 	{
 		public static Terminator read (CdrInputStream _input)
 		{
-			Terminator_Stub impl = new Terminator_Stub();
-			return (Terminator)_input.readObjectRef(impl);
+			Terminator_Stub stub = new Terminator_Stub();
+			return (Terminator)_input.readObjectRef(stub);
 		}
 		
 		public static void write (CdrOutputStream _output, Terminator _ref)
@@ -335,9 +335,9 @@ namespace com.sybase.org.omg.CosTransactions
 			if (_obj is Terminator)
 				return (Terminator)_obj;
 			
-			Terminator_Stub impl = new Terminator_Stub();
-			impl._init(_obj);
-			return impl;
+			Terminator_Stub stub = new Terminator_Stub();
+			stub._init(_obj);
+			return stub;
 		}
 	}
 	

@@ -15,12 +15,12 @@ namespace com.sybase.org.omg.GIOP
 		public const int _LOCATION_FORWARD_PERM = 4;
 		public const int _NEEDS_ADDRESSING_MODE = 5;
 
-		public static readonly ReplyStatusType_1_2 NO_EXCEPTION = new ReplyStatusType_1_2(0);
-		public static readonly ReplyStatusType_1_2 USER_EXCEPTION = new ReplyStatusType_1_2(1);
-		public static readonly ReplyStatusType_1_2 SYSTEM_EXCEPTION = new ReplyStatusType_1_2(2);
-		public static readonly ReplyStatusType_1_2 LOCATION_FORWARD = new ReplyStatusType_1_2(3);
-		public static readonly ReplyStatusType_1_2 LOCATION_FORWARD_PERM = new ReplyStatusType_1_2(4);
-		public static readonly ReplyStatusType_1_2 NEEDS_ADDRESSING_MODE = new ReplyStatusType_1_2(5);
+		public static readonly ReplyStatusType_1_2 NO_EXCEPTION = new ReplyStatusType_1_2(_NO_EXCEPTION);
+		public static readonly ReplyStatusType_1_2 USER_EXCEPTION = new ReplyStatusType_1_2(_USER_EXCEPTION);
+		public static readonly ReplyStatusType_1_2 SYSTEM_EXCEPTION = new ReplyStatusType_1_2(_SYSTEM_EXCEPTION);
+		public static readonly ReplyStatusType_1_2 LOCATION_FORWARD = new ReplyStatusType_1_2(_LOCATION_FORWARD);
+		public static readonly ReplyStatusType_1_2 LOCATION_FORWARD_PERM = new ReplyStatusType_1_2(_LOCATION_FORWARD_PERM);
+		public static readonly ReplyStatusType_1_2 NEEDS_ADDRESSING_MODE = new ReplyStatusType_1_2(_NEEDS_ADDRESSING_MODE);
 
 		public int __value;
 

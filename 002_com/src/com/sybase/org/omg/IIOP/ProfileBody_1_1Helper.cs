@@ -16,17 +16,17 @@ namespace com.sybase.org.omg.IIOP
 			result.host = _input.readString();
 			result.port = _input.readShort();
 			result.object_key = _input.readByteArray();
-			int _alt_addrlen = _input.readInt();
-			if (_alt_addrlen < 0)
+			int _componentsLen = _input.readInt();
+			if (_componentsLen < 0)
 			{
 				throw new com.sybase.iiop.net.CorbaMarshalException();
 			}
-			List<com.sybase.org.omg.IOP.TaggedComponent> alt_addr = new List<com.sybase.org.omg.IOP.TaggedComponent>();
-			for (int i = 0; i < _alt_addrlen; i++)
+			List<com.sybase.org.omg.IOP.TaggedComponent> components = new List<com.sybase.org.omg.IOP.TaggedComponent>();
+			for (int i = 0; i < _componentsLen; i++)
 			{
-				alt_addr.Add(com.sybase.org.omg.IOP.TaggedComponentHelper.read(_input));
+				components.Add(com.sybase.org.omg.IOP.TaggedComponentHelper.read(_input));
 			}
-			result.components = alt_addr.ToArray();
+			result.components = components.ToArray();
 			return result;
 		} // read
 
@@ -43,18 +43,18 @@ namespace com.sybase.org.omg.IIOP
 			_output.writeString(_value.host);
 			_output.writeShort(_value.port);
 			_output.writeByteArray(_value.object_key);
-			com.sybase.org.omg.IOP.TaggedComponent[] alt_addr = _value.components;
-			if (alt_addr == null)
+			com.sybase.org.omg.IOP.TaggedComponent[] components = _value.components;
+			if (components == null)
 			{
 				_output.writeInt(0);
 			}
 			else
 			{
-				int _alt_addrlen = alt_addr.Length;
-				_output.writeInt(_alt_addrlen);
-				for (int i = 0; i < _alt_addrlen; i++)
+				int _componentsLen = components.Length;
+				_output.writeInt(_componentsLen);
+				for (int i = 0; i < _componentsLen; i++)
 				{
-					com.sybase.org.omg.IOP.TaggedComponentHelper.write(_output, alt_addr[i]);
+					com.sybase.org.omg.IOP.TaggedComponentHelper.write(_output, components[i]);
 				}
 			}
 		} // write
