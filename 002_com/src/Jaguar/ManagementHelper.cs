@@ -8,9 +8,8 @@ namespace Jaguar {
 public abstract class ManagementHelper {
 public static Management read(CdrInputStream _input) {
     // The new stub is passed to readObjectRef, and the returned value is cast to Management.
-    Management_Stub loc__0__1 = new Management_Stub();
-    Management loc__0__0 = (Management)_input.readObjectRef(loc__0__1);
-    return loc__0__0;
+    Management_Stub _ref = new Management_Stub();
+    return (Management)_input.readObjectRef(_ref);
 }
 public static void write(CdrOutputStream _output, Management _ref) {
     _output.writeObjectRef(_ref);
@@ -23,9 +22,9 @@ public static Management narrow(ObjectRef _obj) {
     if (_obj is Management) {
       return (Management)_obj;
     } else {
-      Management_Stub loc__0__0 = new Management_Stub();
-      loc__0__0._init(_obj);
-      return loc__0__0;
+      Management_Stub _ref = new Management_Stub();
+      _ref._init(_obj);
+      return _ref;
     }
 }
 }

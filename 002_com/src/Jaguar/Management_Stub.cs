@@ -31,8 +31,7 @@ public int checkFeatureLicensed(string p1) {
 	if (exception_7 != null) {
 	  throw connection_4.getSystemException();
 	}
-	int loc__0 = input_6.readInt();
-	return loc__0;
+	return input_6.readInt();
       }
       catch (RetryInvokeException ex_8) {
 	// Attempts run with counts 0 through 3, so there are at most four attempts in all. On the
@@ -76,8 +75,7 @@ public int control(string p1, string p2) {
 	if (exception_14 != null) {
 	  throw connection_11.getSystemException();
 	}
-	int loc__1 = input_13.readInt();
-	return loc__1;
+	return input_13.readInt();
       }
       catch (RetryInvokeException ex_15) {
 	if (retryCount_10 == 3) {
@@ -150,11 +148,11 @@ public ComponentModel[] getActiveComponentModels() {
 	// The array length comes straight from the reply and is not range-checked. A negative count
 	// makes the array allocation throw, and that exception is not retried.
 	int len_28 = input_26.readInt();
-	ComponentModel[] loc__2 = new ComponentModel[len_28];
+	ComponentModel[] result = new ComponentModel[len_28];
 	for (int i_29 = 0; i_29 < len_28; i_29++) {
-	  loc__2[i_29] = ComponentModelHelper.read(input_26);
+	  result[i_29] = ComponentModelHelper.read(input_26);
 	}
-	return loc__2;
+	return result;
       }
       catch (RetryInvokeException ex_30) {
 	if (retryCount_24 == 3) {
@@ -190,8 +188,7 @@ public ComponentModelInfo getComponentModelRuntimeInfo(ComponentModel p1) {
 	if (exception_36 != null) {
 	  throw connection_33.getSystemException();
 	}
-	ComponentModelInfo loc__3 = ComponentModelInfoHelper.read(input_35);
-	return loc__3;
+	return ComponentModelInfoHelper.read(input_35);
       }
       catch (RetryInvokeException ex_37) {
 	if (retryCount_32 == 3) {
@@ -221,8 +218,7 @@ public int getDeployFailureCount() {
 	if (exception_42 != null) {
 	  throw connection_40.getSystemException();
 	}
-	int loc__4 = input_41.readInt();
-	return loc__4;
+	return input_41.readInt();
       }
       catch (RetryInvokeException ex_43) {
 	if (retryCount_39 == 3) {
@@ -252,8 +248,7 @@ public String getServer() {
 	if (exception_48 != null) {
 	  throw connection_46.getSystemException();
 	}
-	String loc__5 = input_47.readString();
-	return loc__5;
+	return input_47.readString();
       }
       catch (RetryInvokeException ex_49) {
 	if (retryCount_45 == 3) {
@@ -283,8 +278,7 @@ public String getServerBuildNumber() {
 	if (exception_54 != null) {
 	  throw connection_52.getSystemException();
 	}
-	String loc__6 = input_53.readString();
-	return loc__6;
+	return input_53.readString();
       }
       catch (RetryInvokeException ex_55) {
 	if (retryCount_51 == 3) {
@@ -314,8 +308,7 @@ public String getServerEnvironmentVariables() {
 	if (exception_60 != null) {
 	  throw connection_58.getSystemException();
 	}
-	String loc__7 = input_59.readString();
-	return loc__7;
+	return input_59.readString();
       }
       catch (RetryInvokeException ex_61) {
 	if (retryCount_57 == 3) {
@@ -350,11 +343,11 @@ public Property[] getServerJavaVMSystemProperties() {
 	  throw connection_64.getSystemException();
 	}
 	int len_67 = input_65.readInt();
-	Property[] loc__8 = new Property[len_67];
+	Property[] result = new Property[len_67];
 	for (int i_68 = 0; i_68 < len_67; i_68++) {
-	  loc__8[i_68] = PropertyHelper.read(input_65);
+	  result[i_68] = PropertyHelper.read(input_65);
 	}
-	return loc__8;
+	return result;
       }
       catch (RetryInvokeException ex_69) {
 	if (retryCount_63 == 3) {
@@ -384,8 +377,7 @@ public String getServerVersion() {
 	if (exception_74 != null) {
 	  throw connection_72.getSystemException();
 	}
-	String loc__9 = input_73.readString();
-	return loc__9;
+	return input_73.readString();
       }
       catch (RetryInvokeException ex_75) {
 	if (retryCount_71 == 3) {
@@ -421,8 +413,7 @@ public ObjectRef getService(int p1) {
 	if (exception_81 != null) {
 	  throw connection_78.getSystemException();
 	}
-	ObjectRef loc__10 = ObjectRefHelper.read(input_80);
-	return loc__10;
+	return ObjectRefHelper.read(input_80);
       }
       catch (RetryInvokeException ex_82) {
 	if (retryCount_77 == 3) {
@@ -452,8 +443,7 @@ public int getServiceCount() {
 	if (exception_87 != null) {
 	  throw connection_85.getSystemException();
 	}
-	int loc__11 = input_86.readInt();
-	return loc__11;
+	return input_86.readInt();
       }
       catch (RetryInvokeException ex_88) {
 	if (retryCount_84 == 3) {
@@ -488,8 +478,7 @@ public String getServiceName(int p1) {
 	if (exception_94 != null) {
 	  throw connection_91.getSystemException();
 	}
-	String loc__12 = input_93.readString();
-	return loc__12;
+	return input_93.readString();
       }
       catch (RetryInvokeException ex_95) {
 	if (retryCount_90 == 3) {
@@ -519,8 +508,7 @@ public String getStatus() {
 	if (exception_100 != null) {
 	  throw connection_98.getSystemException();
 	}
-	String loc__13 = input_99.readString();
-	return loc__13;
+	return input_99.readString();
       }
       catch (RetryInvokeException ex_101) {
 	if (retryCount_97 == 3) {
@@ -555,8 +543,7 @@ public String getenv(String p1) {
 	if (exception_107 != null) {
 	  throw connection_104.getSystemException();
 	}
-	String loc__14 = input_106.readString();
-	return loc__14;
+	return input_106.readString();
       }
       catch (RetryInvokeException ex_108) {
 	if (retryCount_103 == 3) {
@@ -590,8 +577,7 @@ public bool hasPendingDeploy() {
 	if (exception_113 != null) {
 	  throw connection_111.getSystemException();
 	}
-	bool loc__15 = input_112.readBoolean();
-	return loc__15;
+	return input_112.readBoolean();
       }
       catch (RetryInvokeException ex_114) {
 	if (retryCount_110 == 3) {
@@ -621,8 +607,7 @@ public bool isEjbProxyServer() {
 	if (exception_119 != null) {
 	  throw connection_117.getSystemException();
 	}
-	bool loc__16 = input_118.readBoolean();
-	return loc__16;
+	return input_118.readBoolean();
       }
       catch (RetryInvokeException ex_120) {
 	if (retryCount_116 == 3) {
@@ -655,8 +640,7 @@ public int isOEMLicensed() {
 	if (exception_125 != null) {
 	  throw connection_123.getSystemException();
 	}
-	int loc__17 = input_124.readInt();
-	return loc__17;
+	return input_124.readInt();
       }
       catch (RetryInvokeException ex_126) {
 	if (retryCount_122 == 3) {
@@ -686,8 +670,7 @@ public bool isPbServerPlugin() {
 	if (exception_131 != null) {
 	  throw connection_129.getSystemException();
 	}
-	bool loc__18 = input_130.readBoolean();
-	return loc__18;
+	return input_130.readBoolean();
       }
       catch (RetryInvokeException ex_132) {
 	if (retryCount_128 == 3) {
@@ -717,8 +700,7 @@ public bool isServerDebug() {
 	if (exception_137 != null) {
 	  throw connection_135.getSystemException();
 	}
-	bool loc__19 = input_136.readBoolean();
-	return loc__19;
+	return input_136.readBoolean();
       }
       catch (RetryInvokeException ex_138) {
 	if (retryCount_134 == 3) {
@@ -925,11 +907,11 @@ public bool setJagadminPassword(String p1, String p2, String p3, com.sybase.iiop
 	}
 	// The reply holds the boolean first and then the new string for p4. Reading them in the other
 	// order would misparse the reply.
-	bool loc__20 = input_176.readBoolean();
+	bool result = input_176.readBoolean();
 	// If the server returned an exception, control never reaches this line, so p4 keeps the value
 	// the caller supplied.
 	p4.value = input_176.readString();
-	return loc__20;
+	return result;
       }
       catch (RetryInvokeException ex_178) {
 	if (retryCount_173 == 3) {
@@ -1062,8 +1044,7 @@ public bool verifyJagadminPassword(String p1, String p2) {
 	if (exception_203 != null) {
 	  throw connection_200.getSystemException();
 	}
-	bool loc__21 = input_202.readBoolean();
-	return loc__21;
+	return input_202.readBoolean();
       }
       catch (RetryInvokeException ex_204) {
 	if (retryCount_199 == 3) {

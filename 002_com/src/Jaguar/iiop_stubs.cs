@@ -1284,10 +1284,10 @@ namespace Jaguar
         /// </summary>
         public static Jaguar.UpdateError read(com.sybase.iiop.net.CdrInputStream _input)
         {
-            string exSysaux0 = _input.readString();
-            Jaguar.UpdateError ex0 = new Jaguar.UpdateError();
-            ex0.reason = exSysaux0;
-            return ex0;
+            string reason = _input.readString();
+            Jaguar.UpdateError _value = new Jaguar.UpdateError();
+            _value.reason = reason;
+            return _value;
         }
 
         /// <summary>
@@ -1322,10 +1322,10 @@ namespace Jaguar
         /// </summary>
         public static Jaguar.LookupError read(com.sybase.iiop.net.CdrInputStream _input)
         {
-            string exSysaux0 = _input.readString();
-            Jaguar.LookupError ex0 = new Jaguar.LookupError();
-            ex0.reason = exSysaux0;
-            return ex0;
+            string reason = _input.readString();
+            Jaguar.LookupError _value = new Jaguar.LookupError();
+            _value.reason = reason;
+            return _value;
         }
 
         /// <summary>
