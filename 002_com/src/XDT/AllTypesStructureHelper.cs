@@ -26,61 +26,61 @@ namespace XDT
       AllTypesStructure result = new AllTypesStructure();
       // Each array is a length prefix followed by that many elements, except the byte array, whose
       // framing is left to readByteArray.
-      int count_1 = readLength(_input);
-      List<bool> array_2 = new List<bool>();
+      int length_1 = readLength(_input);
+      List<bool> array_1 = new List<bool>();
+      int count_1 = 0;
+      while (count_1 < length_1) {
+        array_1.Add(_input.readBoolean());
+        ++count_1;
+      }
+      result.theBooleanArray = array_1.ToArray();
+      result.theByteArray = _input.readByteArray();
+      int length_2 = readLength(_input);
+      List<short> array_2 = new List<short>();
       int count_2 = 0;
-      while (count_2 < count_1) {
-        array_2.Add(_input.readBoolean());
+      while (count_2 < length_2) {
+        array_2.Add(_input.readShort());
         ++count_2;
       }
-      result.theBooleanArray = array_2.ToArray();
-      result.theByteArray = _input.readByteArray();
-      int count_3 = readLength(_input);
-      List<short> array_4 = new List<short>();
+      result.theShortArray = array_2.ToArray();
+      int length_3 = readLength(_input);
+      List<int> array_3 = new List<int>();
+      int count_3 = 0;
+      while (count_3 < length_3) {
+        array_3.Add(_input.readInt());
+        ++count_3;
+      }
+      result.theIntArray = array_3.ToArray();
+      int length_4 = readLength(_input);
+      List<long> array_4 = new List<long>();
       int count_4 = 0;
-      while (count_4 < count_3) {
-        array_4.Add(_input.readShort());
+      while (count_4 < length_4) {
+        array_4.Add(_input.readLong());
         ++count_4;
       }
-      result.theShortArray = array_4.ToArray();
-      int count_5 = readLength(_input);
-      List<int> array_6 = new List<int>();
+      result.theLongArray = array_4.ToArray();
+      int length_5 = readLength(_input);
+      List<float> array_5 = new List<float>();
+      int count_5 = 0;
+      while (count_5 < length_5) {
+        array_5.Add(_input.readFloat());
+        ++count_5;
+      }
+      result.theFloatArray = array_5.ToArray();
+      int length_6 = readLength(_input);
+      List<double> array_6 = new List<double>();
       int count_6 = 0;
-      while (count_6 < count_5) {
-        array_6.Add(_input.readInt());
+      while (count_6 < length_6) {
+        array_6.Add(_input.readDouble());
         ++count_6;
       }
-      result.theIntArray = array_6.ToArray();
-      int count_7 = readLength(_input);
-      List<long> array_8 = new List<long>();
-      int count_8 = 0;
-      while (count_8 < count_7) {
-        array_8.Add(_input.readLong());
-        ++count_8;
+      result.theDoubleArray = array_6.ToArray();
+      int length_7 = readLength(_input);
+      List<string> array_7 = new List<string>();
+      for (int count_7 = 0; count_7 < length_7; ++count_7) {
+        array_7.Add(_input.readString());
       }
-      result.theLongArray = array_8.ToArray();
-      int count_9 = readLength(_input);
-      List<float> array_10 = new List<float>();
-      int count_10 = 0;
-      while (count_10 < count_9) {
-        array_10.Add(_input.readFloat());
-        ++count_10;
-      }
-      result.theFloatArray = array_10.ToArray();
-      int count_11 = readLength(_input);
-      List<double> array_12 = new List<double>();
-      int count_12 = 0;
-      while (count_12 < count_11) {
-        array_12.Add(_input.readDouble());
-        ++count_12;
-      }
-      result.theDoubleArray = array_12.ToArray();
-      int count_13 = readLength(_input);
-      List<string> array_14 = new List<string>();
-      for (int count_14 = 0; count_14 < count_13; ++count_14) {
-        array_14.Add(_input.readString());
-      }
-      result.theStringArray = array_14.ToArray();
+      result.theStringArray = array_7.ToArray();
       // Scalar value fields follow the arrays in this fixed order, matching write.
       result.theBooleanValue = BooleanValueHelper.read(_input);
       result.theFloatValue = FloatValueHelper.read(_input);

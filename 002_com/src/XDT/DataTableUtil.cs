@@ -399,24 +399,13 @@ namespace XDT
         /// <returns></returns>
         private static DateTime? getDateTime(DateTimeInfo dti)
         {
-            // The wrapper only records nullness; a null input returns null before any fields are
-            // read.
-            DateTimeValue dtv = new DateTimeValue();
-            if (dti != null)
-            {
-                dtv.value = dti;
-                dtv.isNull = false;
-            }
-            else
-                dtv.isNull = true;
-
-            if (dtv.isNull)
+            // if null, return .NET null
+            if (dti == null)
                 return null;
 
             // TIMEZONES
-            DateTimeInfo idt = dtv.value;
             DateTimeKind kind;
-            if (idt.zoneOffset == 0)
+            if (dti.zoneOffset == 0)
                 kind = DateTimeKind.Unspecified;
             else
                 kind = DateTimeKind.Utc;
@@ -425,12 +414,12 @@ namespace XDT
             // ms.
             DateTime dt =
                 new DateTime(
-                    idt.year, idt.month, idt.day, idt.hour,
-                    idt.minute, idt.second, idt.nanosecond / 1000000, kind);
+                    dti.year, dti.month, dti.day, dti.hour,
+                    dti.minute, dti.second, dti.nanosecond / 1000000, kind);
 
             // timezone offset
-            if (idt.zoneOffset > 0)
-                dt = dt.AddMinutes(-(idt.zoneOffset - UTC_OFFSET_const.value)).ToLocalTime();
+            if (dti.zoneOffset > 0)
+                dt = dt.AddMinutes(-(dti.zoneOffset - UTC_OFFSET_const.value)).ToLocalTime();
 
             // return result
             return dt;
