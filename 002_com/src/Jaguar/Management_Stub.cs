@@ -21,8 +21,7 @@ public int checkFeatureLicensed(string p1) {
 	output_5.writeString(p1);
 	// The retry count is passed along with the key, so each attempt is numbered 0, 1, 2 or 3.
 	connection_4.invoke(this, "checkFeatureLicensed", requestKey_2, retryCount_3);
-	// Forgetting the key once invoke returns means no later retry uses it. A retry is reached only
-	// when invoke itself throws.
+	// Forgetting the key once invoke returns means no later retry uses it.
 	connection_4.forget(requestKey_2);
 	CdrInputStream input_6 = connection_4.getInputStream();
 	String exception_7 = connection_4.getExceptionType();

@@ -9,11 +9,11 @@ namespace com.sybase.org.omg.CosTransactions {
 
       /// <summary>The <c>CosTransactions.PropagationContext</c> fields.  The fields may be accessed directly.</summary>
       public int timeout;
+      public TransIdentity current;
       /// <summary>
       /// parents may be null. The helper writes a null array as an empty sequence and reads it back
       /// as a zero-length array.
       /// </summary>
-      public TransIdentity current;
       public TransIdentity[] parents;
       public Any implementation_specific_data;
 
